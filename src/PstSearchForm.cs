@@ -1,0 +1,1381 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Aspose.Email.Outlook.Pst;
+using Aspose.Email.Outlook;
+using System.Threading;
+using System.IO;
+using Aspose.Email.Mail;
+using TreeksLicensingLibrary2.EasyIntegration;
+/// <summary>
+/// Search window over a PST file. Folders are ticked in the tree on the left. Matches fill the list
+/// on the right, and the list is kept index-aligned with SelectedItems.
+/// </summary>
+public sealed class PstSearchForm : Form
+{
+    TLLInterface licenseData = new TLLInterface(LicenseConfig.ajy(), StringLookup.afw(-606340955));
+    /// <summary>
+    /// Set by the first AfterCheck event. Search refuses to run until at least one tree node has
+    /// been checked or unchecked.
+    /// </summary>
+    bool chang = false;
+    /// <summary>
+    /// Display names of the ticked tree nodes. The search scans one folder per entry. Names are
+    /// only ever added here, never removed, so a name stays after its node is unticked.
+    /// </summary>
+    List<String> path = new List<String>();
+    /// <summary>
+    /// Holds one MapiMessage per list row, in the same order the rows were added. Every export
+    /// handler and the batch save turn a ListView index into an index here, so items must be added
+    /// to both lists together.
+    /// </summary>
+    List<MapiMessage> SelectedItems = new List<MapiMessage>();
+    private FolderInfo subfold;
+    private String name;
+    private FolderInfo folder;
+    private String tbnm;
+    private PersonalStorage pst;
+    private Thread t;
+    private SplitContainer splitContainer1;
+    private TreeView treeView1;
+    private ListView listView1;
+    private ColumnHeader columnHeader1;
+    private ColumnHeader columnHeader2;
+    private DateTimePicker dateTimePicker2;
+    private DateTimePicker dateTimePicker3;
+    private DateTimePicker dateTimePicker4;
+    private Button button1;
+    private Button button2;
+    private Button button3;
+    private TextBox texSubejct;
+    private TextBox texSender;
+    private TextBox texTo;
+    private ImageList imageList1;
+    private ColumnHeader columnHeader3;
+    private ColumnHeader columnHeader4;
+    private ColumnHeader columnHeader5;
+    private RadioButton radCreationTimeOlder;
+    private RadioButton radCreationTimeNewer;
+    private RadioButton radCreationTimeMatch;
+    private ContextMenuStrip contextMenuStrip1;
+    private ToolStripMenuItem toExtractMSGToolStripMenuItem;
+    private ToolStripMenuItem toExtractEMLToolStripMenuItem;
+    private ToolStripMenuItem toExtractRTFToolStripMenuItem;
+    private ToolStripMenuItem toExtractHTMLToolStripMenuItem;
+    private ToolStripMenuItem toExtractMHTMLToolStripMenuItem;
+    private SaveFileDialog saveFileDialog1;
+    private RadioButton radReceiverMatch;
+    private RadioButton radSenderMatch;
+    private RadioButton radSubjectMatch;
+    private RadioButton radRecivierName;
+    private GroupBox groupBox2;
+    private Button button5;
+    private Button button4;
+    private PictureBox pictnum;
+    private ImageList imageList2;
+    private CheckBox chShow;
+    private System.ComponentModel.IContainer components = null;
+    /// <summary>
+    /// Shows a clone of the caller's first tree node, so checking nodes here never changes the
+    /// caller's tree.
+    /// </summary>
+    public PstSearchForm(TreeView k, FolderInfo _folder, String _name, PersonalStorage _pst)
+    {
+        InitializeComponent();
+        folder = _folder;
+        name = _name;
+        pst = _pst;
+        treeView1.Nodes.Clear();
+        treeView1.Nodes.Add((TreeNode)k.Nodes[0].Clone());
+        treeView1.Nodes[0].ImageIndex = 0;
+        treeView1.Nodes[0].SelectedImageIndex = 0;
+        treeView1.Nodes[0].Expand();
+        treeView1.Nodes[0].ExpandAll();
+        // AfterCheck is already wired at this point, so ticking the root runs treeView1_check.
+        // That cascades the tick to every descendant, fills path with their names and sets chang.
+        treeView1.Nodes[0].Checked=true;
+
+    }
+    /// <summary>
+    /// Builds a node labelled with the folder's display name and item count, then adds its
+    /// subfolders recursively. If listing subfolders throws, the node keeps whatever children were
+    /// added before the failure.
+    /// </summary>
+    TreeNode AddNode(FolderInfo fi)
+    {
+        TreeNode node = new TreeNode(fi.DisplayName+StringLookup.afw(-606339139)+fi.ContentCount+StringLookup.afw(-606339196));
+        try
+        {
+       
+
+            foreach ( FolderInfo a in fi.GetSubFolders())
+            {
+               node.Nodes.Add(AddNode(a));
+            }
+
+        }
+        catch (Exception)
+        {
+        }
+        return node;
+    }
+    /// <summary>
+    /// Starts the search on a worker thread, so the PST scan does not block the UI. The Search
+    /// button stays disabled while the worker runs and is re-enabled on the other paths.
+    /// </summary>
+    void Search(object s,EventArgs e)
+    {
+        button3.Enabled = false;
+        t = new Thread(new ThreadStart( RunSearch));
+        if (chang == true)
+        {
+            button2.Enabled = true;
+            // Refuses to search when every text box is empty and no date or attachment option is
+            // picked. Choosing any date or attachment radio is enough to pass, even with empty
+            // text.
+            if (texTo.Text == string.Empty && texSender.Text == string.Empty && texSubejct.Text == string.Empty && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false)
+            {
+                MessageBox.Show(StringLookup.afw(-606353727), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else
+            {
+                t.Start();
+                button3.Enabled = true;
+              
+            }
+        }
+        else
+        {
+            MessageBox.Show(StringLookup.afw(-606353882), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            button3.Enabled = true;
+        }
+    }
+    /// <summary>
+    /// Runs on the worker thread. Every control access goes through Invoke, and each matching row
+    /// is marshalled to the UI thread one at a time.
+    /// </summary>
+    public void RunSearch()
+    {
+        try
+        {
+            this.Invoke(new MethodInvoker(BeginSearchDisplay));
+            // Cleared here so that row indices in listView1 line up with this list again.
+            // BeginSearchDisplay has just emptied the list on the UI thread.
+            SelectedItems.Clear();
+            // Each entry is resolved by display name starting from the root folder. If the same
+            // name is ticked twice, that folder is scanned twice.
+            foreach (string k in path)
+            {
+                GetTreeNodeResults(folder, k);
+            }
+            this.Invoke(new MethodInvoker(EndSearchDisplay));
+            // These message boxes are shown from the worker thread, not through Invoke.
+            if (SelectedItems.Count > 0)
+            {
+                MessageBox.Show(SelectedItems.Count+StringLookup.afw(-606353803), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else
+            {
+                MessageBox.Show(StringLookup.afw(-606353846), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            this.Invoke(new MethodInvoker(DisableStopButton));
+        }
+        catch (Exception)
+        {
+        }
+    }
+    /// <summary>
+    /// Appends m to SelectedItems before building the row. The caller must add the returned row to
+    /// listView1 right away to keep both lists index-aligned.
+    /// </summary>
+    public ListViewItem CreateMessageItem(MapiMessage m)
+    {
+        SelectedItems.Add(m);
+        ListViewItem lvi = new ListViewItem();
+        try
+        {
+
+            // The image index comes from the read and has-attachment flags. 0 means read with no
+            // attachment, 1 read with an attachment, 2 unread with no attachment, 3 unread with an
+            // attachment. These match the four entries of imageList1.
+            if (m.Flags.HasFlag(MapiMessageFlags.MSGFLAG_READ) && !m.Flags.HasFlag(MapiMessageFlags.MSGFLAG_HASATTACH))
+            {
+                lvi.ImageIndex = 0;
+            }
+            else if (m.Flags.HasFlag(MapiMessageFlags.MSGFLAG_READ) && m.Flags.HasFlag(MapiMessageFlags.MSGFLAG_HASATTACH))
+            {
+                lvi.ImageIndex = 1;
+            }
+            else if (!m.Flags.HasFlag(MapiMessageFlags.MSGFLAG_READ) && !m.Flags.HasFlag(MapiMessageFlags.MSGFLAG_HASATTACH))
+            {
+                lvi.ImageIndex = 2;
+            }
+            else if (!m.Flags.HasFlag(MapiMessageFlags.MSGFLAG_READ) && m.Flags.HasFlag(MapiMessageFlags.MSGFLAG_HASATTACH))
+            {
+                lvi.ImageIndex = 3;
+            }
+                // The first column holds only the icon. The sub-items below fill the Sender, To,
+                // Subject and date columns in header order.
+                lvi.SubItems.Add(m.SenderName+StringLookup.afw(-606343091)+ m.SenderEmailAddress+StringLookup.afw(-606343083));
+                lvi.SubItems.Add(m.DisplayTo);
+                lvi.SubItems.Add(m.Subject);
+                lvi.SubItems.Add(m.DeliveryTime.ToLongDateString() + StringLookup.afw(-606343050) + m.DeliveryTime.ToLongTimeString());
+            
+        
+        }
+        catch(Exception)
+        {
+        }
+        return lvi;
+    }
+    /// <summary>
+    /// Scans the folder whose display name equals tba, plus its direct subfolders. It does not go
+    /// any deeper. Exactly one filter radio is checked at a time, so exactly one branch applies to
+    /// each message.
+    /// </summary>
+    void GetTreeNodeResults(FolderInfo fi, String tba)
+    {
+        // FindMainFolder reads the target name from this field instead of taking a parameter, so
+        // it must be set before the call.
+        tbnm = tba;
+        FindMainFolder(fi);
+        try
+        {
+
+
+        if (subfold.ContentCount > 0 && subfold != null)
+        {
+            foreach (MapiMessage m in subfold.EnumerateMapiMessages())
+            {
+                if (radRecivierName.Checked == true && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                {
+                    // The match is a case-insensitive substring test. An empty text box matches
+                    // every message.
+                    if (m.DisplayTo.ToLower().Contains(texTo.Text.ToLower()))
+                    {
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                           
+                                listView1.Items.Add(CreateMessageItem(m));
+                            
+                        }));
+                    }
+                }
+                else if (radRecivierName.Checked == false && radSenderMatch.Checked == true && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                {
+                    // If the sender has no display name, the match falls back to the sender's
+                    // email address.
+                    if ((m.SenderName != null ? m.SenderName.ToLower().Contains(texSender.Text.ToLower()) : m.SenderEmailAddress.ToLower().Contains(texSender.Text.ToLower())))
+                    {
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                         
+                                listView1.Items.Add(CreateMessageItem(m));
+                            
+                        }));
+                    }
+                }
+                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == true && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                {
+                    if (m.Subject.ToLower().Contains(texSubejct.Text.ToLower()))
+                    {
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                          
+                                listView1.Items.Add(CreateMessageItem(m));
+                            
+                        }));
+                    }
+                }
+                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == true && radCreationTimeNewer.Checked == false)
+                {
+                    // The comparison is strict, so a message delivered exactly at the picker's
+                    // value is not included. The same applies to the "newer" test.
+                    if (m.DeliveryTime < dateTimePicker4.Value)
+                    {
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                         
+                                listView1.Items.Add(CreateMessageItem(m));
+                            
+                        }));
+                    }
+                }
+
+                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == true)
+                {
+                    if (m.DeliveryTime > dateTimePicker3.Value)
+                    {
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                              listView1.Items.Add(CreateMessageItem(m));
+                          
+                        }));
+                    }
+                }
+
+                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == true && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                {
+                    // Only the calendar day is compared, because both sides are formatted with the
+                    // same long-date pattern and the time of day is dropped.
+                    if (m.DeliveryTime.ToLongDateString() == dateTimePicker2.Value.ToLongDateString())
+                    {
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                                listView1.Items.Add(CreateMessageItem(m));
+                            
+                        }));
+                    }
+                }
+                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == true && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                {
+                    if (m.Flags.HasFlag(MapiMessageFlags.MSGFLAG_HASATTACH))
+                    {
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                         
+                                listView1.Items.Add(CreateMessageItem(m));
+                            
+                        }));
+                    }
+                }
+            }
+            // Subfolders are searched one level down only. Messages in grandchildren are not
+            // reached from here, only when those folders are ticked themselves.
+            if (subfold.HasSubFolders == true)
+            {
+                foreach (FolderInfo fis in subfold.GetSubFolders())
+                {
+                    foreach (MapiMessage m in fis.EnumerateMapiMessages())
+                    {
+                        if (radRecivierName.Checked == true && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                        {
+                            if (m.DisplayTo.ToLower().Contains(texTo.Text.ToLower()))
+                            {
+                                this.Invoke(new MethodInvoker(() =>
+                                {
+                                         listView1.Items.Add(CreateMessageItem(m));
+                                
+                                }));
+                            }
+                        }
+                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == true && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                        {
+                            if ((m.SenderName != null ? m.SenderName.ToLower().Contains(texSender.Text.ToLower()) : m.SenderEmailAddress.ToLower().Contains(texSender.Text.ToLower())))
+                            {
+                                this.Invoke(new MethodInvoker(() =>
+                                {
+                                    listView1.Items.Add(CreateMessageItem(m));
+                                 
+                                }));
+                            }
+                        }
+                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == true && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                        {
+                            if (m.Subject.ToLower().Contains(texSubejct.Text.ToLower()))
+                            {
+                                this.Invoke(new MethodInvoker(() =>
+                                {
+                                        listView1.Items.Add(CreateMessageItem(m));
+                                   
+                                }));
+                            }
+                        }
+                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == true && radCreationTimeNewer.Checked == false)
+                        {
+                            if (m.DeliveryTime < dateTimePicker4.Value)
+                            {
+                                this.Invoke(new MethodInvoker(() =>
+                                {
+                                        listView1.Items.Add(CreateMessageItem(m));
+                                }));
+                            }
+                        }
+                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == true)
+                        {
+                            if (m.DeliveryTime > dateTimePicker3.Value)
+                            {
+                                this.Invoke(new MethodInvoker(() =>
+                                {
+                                    listView1.Items.Add(CreateMessageItem(m));
+                                    
+                                }));
+                            }
+                        }
+                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == true && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                        {
+                            if (m.DeliveryTime.ToLongDateString() == dateTimePicker2.Value.ToLongDateString())
+                            {
+                                this.Invoke(new MethodInvoker(() =>
+                                {
+                                    listView1.Items.Add(CreateMessageItem(m));
+                                  
+                                }));
+                            }
+                        }
+                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == true && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                        {
+                            if (m.Flags.HasFlag(MapiMessageFlags.MSGFLAG_HASATTACH))
+                            {
+                                this.Invoke(new MethodInvoker(() =>
+                                {
+                                        listView1.Items.Add(CreateMessageItem(m));
+                                    
+                                }));
+                            }
+                        }
+
+
+                    }
+
+                }
+            }
+        }
+        }
+        catch (Exception)
+        {
+
+        }
+    }
+    /// <summary>
+    /// Walks the tree depth-first and sets subfold to each folder whose display name equals tbnm.
+    /// The loop does not stop at the first match, so the last match in walk order wins. It does not
+    /// descend into a folder that matched.
+    /// </summary>
+    void FindMainFolder(FolderInfo fi)
+    {
+        try
+        {
+
+      
+        if (fi.HasSubFolders == true)
+        {
+            foreach (var a in fi.GetSubFolders())
+            {
+                if (a.DisplayName == tbnm)
+                {
+                    subfold = a;
+                }
+                else
+                {
+                    FindMainFolder(a);
+                }
+            }
+
+        }
+        }
+        catch (Exception)
+        {
+        }
+    }
+    private void Search_Load(object sender, EventArgs e)
+    {
+
+    }
+    private void Search_MouseEnter(object sender, EventArgs e)
+    {
+        button3.BackColor = Color.FromArgb(67, 130, 197);
+        button3.ForeColor = Color.White;
+    }
+    private void Search_MouseLeave(object sender, EventArgs e)
+    {
+        button3.BackColor = Color.White;
+        button3.ForeColor = Color.FromArgb(67, 130, 197);
+    }
+    /// <summary>
+    /// Handler for the Stop button. Aborting the worker also skips the result message in RunSearch,
+    /// so this handler shows the count itself.
+    /// </summary>
+    private void thread_alive(object sender, EventArgs e)
+    {
+        pictnum.Visible = false;
+        if (t != null)
+        {
+            t.Abort();
+        }
+        if (SelectedItems.Count > 0)
+        {
+            MessageBox.Show(SelectedItems.Count+ StringLookup.afw(-606353803), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+        else
+        {
+            MessageBox.Show(StringLookup.afw(-606353846), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+    }
+    private void Reset_MouseEnter(object sender, EventArgs e)
+    {
+        button2.BackColor = Color.FromArgb(67, 130, 197);
+        button2.ForeColor = Color.White;
+    }
+    private void Reset_MouseLeave(object sender, EventArgs e)
+    {
+        button2.BackColor = Color.White;
+        button2.ForeColor = Color.FromArgb(67, 130, 197);
+    }
+    /// <summary>
+    /// Clears the inputs and the list, and aborts any running search. Only top-level nodes are
+    /// unticked here; their AfterCheck handler passes the untick down to the children.
+    /// </summary>
+    private void reset(object sender, EventArgs e)
+    {
+        texSubejct.Text = string.Empty;
+        texSender.Text = string.Empty;
+        texTo.Text = string.Empty;
+        dateTimePicker4.ResetText();
+        dateTimePicker3.ResetText();
+        dateTimePicker2.ResetText();
+        listView1.Items.Clear();
+        if (t != null)
+        {
+            t.Abort();
+        }
+        foreach (TreeNode s in treeView1.Nodes)
+        {
+            s.Checked = false;
+        }
+        
+    }
+    private void button1_MouseEnter(object sender, EventArgs e)
+    {
+        button1.BackColor = Color.FromArgb(67, 130, 197);
+        button1.ForeColor = Color.White;
+    }
+    private void button1_MouseLeave(object sender, EventArgs e)
+    {
+        button1.BackColor = Color.White;
+        button1.ForeColor = Color.FromArgb(67, 130, 197);
+    }
+    /// <summary>
+    /// Setting a child's Checked inside this handler raises AfterCheck again for that child. This
+    /// is how a tick or untick reaches the whole subtree.
+    /// </summary>
+    private void treeView1_check(object sender, TreeViewEventArgs e)
+    {
+        pictnum.Visible = false;
+        chang =true;
+        // The node at the top of the visible tree is never added to path.
+        if (e.Node!=treeView1.TopNode   )
+        {
+           
+            if (!path.Contains(e.Node.Name))
+            {
+                path.Add(e.Node.Name);
+            }
+        }
+        foreach (TreeNode n in e.Node.Nodes)
+        {
+            n.Checked = e.Node.Checked;
+        }
+    }
+    private void Reciviername_CheckedChanged(object sender, EventArgs e)
+    {
+        texTo.Enabled = radRecivierName.Checked;
+    }
+    private void texSender_CheckedChanged(object sender, EventArgs e)
+    {
+        texSender.Enabled = radSenderMatch.Checked;
+    }
+    private void textSubject_CheckedChanged(object sender, EventArgs e)
+    {
+        texSubejct.Enabled = radSubjectMatch.Checked;
+    }
+    private void Bold_CheckedChanged(object sender, EventArgs e)
+    {
+        dateTimePicker4.Enabled = radCreationTimeOlder.Checked;
+    }
+    private void Italic_CheckedChanged(object sender, EventArgs e)
+    {
+        dateTimePicker3.Enabled = radCreationTimeNewer.Checked;
+    }
+    private void Temp_CheckedChanged(object sender, EventArgs e)
+    {
+        dateTimePicker2.Enabled = radReceiverMatch.Checked;
+    }
+    /// <summary>
+    /// Bound to the MSG menu item. It saves the MapiMessage itself. Like every export handler, it
+    /// uses the single selected row, because MultiSelect is off.
+    /// </summary>
+    private void toEML(object sender, EventArgs e)
+    {
+        // Exports need a full licence. With no licence or a demo licence, only the reminder dialog
+        // is shown.
+        if (licenseData.MyLicense == null || licenseData.MyLicense.IsDemo)
+        {
+            ProductDemoReminder p = new ProductDemoReminder();
+            p.ShowDialog();
+        }
+        else
+        {
+            MapiMessage s = SelectedItems[listView1.Items.IndexOf(listView1.SelectedItems[0])];
+        saveFileDialog1.FileName = s.Subject;
+        saveFileDialog1.Filter = StringLookup.afw(-606344840);
+        if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+        {
+            s.Save(saveFileDialog1.FileName);
+          
+        }
+        }
+    }
+    private void tomsg(object sender, EventArgs e)
+    {
+        if (licenseData.MyLicense == null || licenseData.MyLicense.IsDemo)
+        {
+            ProductDemoReminder p = new ProductDemoReminder();
+            p.ShowDialog();
+        }
+        else
+        {
+        MapiMessage s = SelectedItems[listView1.Items.IndexOf(listView1.SelectedItems[0])];
+        // Bound to the EML menu item. The message is converted to a MailMessage with ConvertAsTnef
+        // and saved in EML form.
+        MailMessage ss = s.ToMailMessage(new MailConversionOptions() { ConvertAsTnef = true });
+        saveFileDialog1.FileName = s.Subject;
+        saveFileDialog1.Filter = StringLookup.afw(-606353502);
+        if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+        {
+            ss.Save(saveFileDialog1.FileName, SaveOptions.DefaultEml);
+         
+        }
+        }
+    }
+    private void tortf(object sender, EventArgs e)
+    {
+        if (licenseData.MyLicense == null || licenseData.MyLicense.IsDemo)
+        {
+            ProductDemoReminder p = new ProductDemoReminder();
+            p.ShowDialog();
+        }
+        else
+        {
+        MapiMessage s = SelectedItems[listView1.Items.IndexOf(listView1.SelectedItems[0])];
+        saveFileDialog1.FileName = s.Subject;
+        saveFileDialog1.Filter = StringLookup.afw(-606344885);
+        if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+        {
+            // Writes the raw RTF body through a StreamWriter. Close also closes the underlying
+            // FileStream.
+            FileStream v = new FileStream(saveFileDialog1.FileName, FileMode.Create);
+            TextWriter y = new StreamWriter(v);
+            y.Write(s.BodyRtf);
+          
+            y.Flush();
+            y.Close();
+            
+           
+        }
+        }
+    }
+    private void tohtml(object sender, EventArgs e)
+    {
+        if (licenseData.MyLicense == null || licenseData.MyLicense.IsDemo)
+        {
+            ProductDemoReminder p = new ProductDemoReminder();
+            p.ShowDialog();
+        }
+        else
+        {
+        MapiMessage s = SelectedItems[listView1.Items.IndexOf(listView1.SelectedItems[0])];
+        saveFileDialog1.FileName = s.Subject;
+        saveFileDialog1.Filter = StringLookup.afw(-606344870);
+        if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+        {
+            MailMessage ss = s.ToMailMessage(new MailConversionOptions() { ConvertAsTnef = true });
+            ss.Save(saveFileDialog1.FileName, SaveOptions.DefaultHtml);
+           
+        }
+        }
+    }
+    private void tomhtml(object sender, EventArgs e)
+    {
+        if (licenseData.MyLicense == null || licenseData.MyLicense.IsDemo)
+        {
+            ProductDemoReminder p = new ProductDemoReminder();
+            p.ShowDialog();
+        }
+        else
+        {
+        MapiMessage s = SelectedItems[listView1.Items.IndexOf(listView1.SelectedItems[0])];
+        saveFileDialog1.FileName = s.Subject;
+        saveFileDialog1.Filter = StringLookup.afw(-606353483);
+        if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+        {
+            MailMessage ss = s.ToMailMessage(new MailConversionOptions() { ConvertAsTnef = true });
+            ss.Save(saveFileDialog1.FileName, SaveOptions.DefaultMhtml);
+           
+        }
+        }
+    }
+    private void button5_MouseEnter(object sender, EventArgs e)
+    {
+        button5.BackColor = Color.FromArgb(67, 130, 197);
+        button5.ForeColor = Color.White;
+    }
+    private void button5_MouseLeave(object sender, EventArgs e)
+    {
+        button5.BackColor = Color.White;
+        button5.ForeColor = Color.FromArgb(67, 130, 197);
+    }
+    private void button5_Click(object sender, EventArgs e)
+    {
+        this.DialogResult = DialogResult.Cancel;
+    }
+    private void button4_MouseEnter(object sender, EventArgs e)
+    {
+        button4.BackColor = Color.FromArgb(67, 130, 197);
+        button4.ForeColor = Color.White;
+    }
+
+    private void button4_MouseLeave(object sender, EventArgs e)
+    {
+        button4.BackColor = Color.White;
+        button4.ForeColor = Color.FromArgb(67, 130, 197);
+    }
+
+    /// <summary>
+    /// Saves the ticked rows. Each checked index is mapped back into SelectedItems, so the list
+    /// must not have been cleared or reordered since the search filled it.
+    /// </summary>
+    private void button4_Click(object sender, EventArgs e)
+    {
+        // The button is disabled until the dialog closes, and re-enabled even if an exception was
+        // swallowed.
+        button4.Enabled = false;
+        try
+        {
+            if (listView1.CheckedItems.Count <= 0)
+            {
+                MessageBox.Show(StringLookup.afw(-606353528), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                
+            }
+            else if (SelectedItems.Count <= 0)
+            {
+                MessageBox.Show(StringLookup.afw(-606353411), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                
+            }
+            else
+            {
+                List<MapiMessage> hj = new List<MapiMessage>();
+                foreach (int a in listView1.CheckedIndices)
+                {
+                    hj.Add(SelectedItems[a]);
+                }
+                var d = new Savetodifffolder(hj);
+                d.ShowDialog();
+            }
+        }
+        catch (Exception)
+        {
+
+        }
+        button4.Enabled = true;
+    }
+    /// <summary>
+    /// Ticks or unticks every row to match the header checkbox.
+    /// </summary>
+    private void chShow_CheckedChanged(object sender, EventArgs e)
+    {
+        foreach (ListViewItem s in listView1.Items)
+        {
+            s.Checked = chShow.Checked;
+        }
+    }
+    private void Search_MouseDownSplit(object sender, SplitterEventArgs e)
+    {
+
+    }
+    private void texTo_TextChanged(object sender, EventArgs e)
+    {
+
+    }
+    private void texSender_TextChanged(object sender, EventArgs e)
+    {
+
+    }
+    private void texSubejct_TextChanged(object sender, EventArgs e)
+    {
+
+    }
+    private void listView1_SelectedIndexChanged(object sender, EventArgs e)
+    {
+
+    }
+    private void treeView1_MouseUp(object sender, TreeViewEventArgs e)
+    {
+
+    }
+    private void numImage_MouseEnter(object sender, EventArgs e)
+    {
+
+    }
+    private void groupBox2_Enter(object sender, EventArgs e)
+    {
+
+    }
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+    private void InitializeComponent()
+    {
+        this.components = new System.ComponentModel.Container();
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PstSearchForm));
+        this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+        this.treeView1 = new System.Windows.Forms.TreeView();
+        this.imageList2 = new System.Windows.Forms.ImageList(this.components);
+        this.chShow = new System.Windows.Forms.CheckBox();
+        this.pictnum = new System.Windows.Forms.PictureBox();
+        this.button5 = new System.Windows.Forms.Button();
+        this.groupBox2 = new System.Windows.Forms.GroupBox();
+        this.radSubjectMatch = new System.Windows.Forms.RadioButton();
+        this.texTo = new System.Windows.Forms.TextBox();
+        this.texSender = new System.Windows.Forms.TextBox();
+        this.texSubejct = new System.Windows.Forms.TextBox();
+        this.radCreationTimeOlder = new System.Windows.Forms.RadioButton();
+        this.radReceiverMatch = new System.Windows.Forms.RadioButton();
+        this.dateTimePicker2 = new System.Windows.Forms.DateTimePicker();
+        this.button3 = new System.Windows.Forms.Button();
+        this.radRecivierName = new System.Windows.Forms.RadioButton();
+        this.radCreationTimeNewer = new System.Windows.Forms.RadioButton();
+        this.dateTimePicker3 = new System.Windows.Forms.DateTimePicker();
+        this.button2 = new System.Windows.Forms.Button();
+        this.radSenderMatch = new System.Windows.Forms.RadioButton();
+        this.button1 = new System.Windows.Forms.Button();
+        this.dateTimePicker4 = new System.Windows.Forms.DateTimePicker();
+        this.radCreationTimeMatch = new System.Windows.Forms.RadioButton();
+        this.button4 = new System.Windows.Forms.Button();
+        this.listView1 = new System.Windows.Forms.ListView();
+        this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
+        this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+        this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
+        this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
+        this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
+        this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+        this.toExtractMSGToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.toExtractEMLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.toExtractRTFToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.toExtractHTMLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.toExtractMHTMLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+        this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+        ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
+        this.splitContainer1.Panel1.SuspendLayout();
+        this.splitContainer1.Panel2.SuspendLayout();
+        this.splitContainer1.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.pictnum)).BeginInit();
+        this.groupBox2.SuspendLayout();
+        this.contextMenuStrip1.SuspendLayout();
+        this.SuspendLayout();
+        // 
+        // splitContainer1
+        // 
+        this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.splitContainer1.IsSplitterFixed = true;
+        this.splitContainer1.Location = new System.Drawing.Point(0, 0);
+        this.splitContainer1.Name = StringLookup.afw(-606347040);
+        // 
+        // splitContainer1.Panel1
+        // 
+        this.splitContainer1.Panel1.Controls.Add(this.treeView1);
+        // 
+        // splitContainer1.Panel2
+        // 
+        this.splitContainer1.Panel2.BackColor = System.Drawing.Color.White;
+        this.splitContainer1.Panel2.Controls.Add(this.chShow);
+        this.splitContainer1.Panel2.Controls.Add(this.pictnum);
+        this.splitContainer1.Panel2.Controls.Add(this.button5);
+        this.splitContainer1.Panel2.Controls.Add(this.groupBox2);
+        this.splitContainer1.Panel2.Controls.Add(this.button4);
+        this.splitContainer1.Panel2.Controls.Add(this.listView1);
+        this.splitContainer1.Size = new System.Drawing.Size(787, 552);
+        this.splitContainer1.SplitterDistance = 243;
+        this.splitContainer1.TabIndex = 0;
+        this.splitContainer1.SplitterMoved += new System.Windows.Forms.SplitterEventHandler(this.Search_MouseDownSplit);
+        // 
+        // treeView1
+        // 
+        this.treeView1.BorderStyle = System.Windows.Forms.BorderStyle.None;
+        this.treeView1.CheckBoxes = true;
+        this.treeView1.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.treeView1.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.treeView1.ImageIndex = 2;
+        this.treeView1.ImageList = this.imageList2;
+        this.treeView1.Location = new System.Drawing.Point(0, 0);
+        this.treeView1.Name = StringLookup.afw(-606347933);
+        this.treeView1.SelectedImageIndex = 1;
+        this.treeView1.ShowNodeToolTips = true;
+        this.treeView1.Size = new System.Drawing.Size(243, 552);
+        this.treeView1.TabIndex = 0;
+        this.treeView1.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_check);
+        this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_MouseUp);
+        // 
+        // imageList2
+        // 
+        this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringLookup.afw(-606347061))));
+        this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
+        this.imageList2.Images.SetKeyName(0, StringLookup.afw(-606348183));
+        this.imageList2.Images.SetKeyName(1, StringLookup.afw(-606348165));
+        this.imageList2.Images.SetKeyName(2, StringLookup.afw(-606347245));
+        // 
+        // chShow
+        // 
+        this.chShow.AutoSize = true;
+        this.chShow.Location = new System.Drawing.Point(20, 331);
+        this.chShow.Name = StringLookup.afw(-606347200);
+        this.chShow.Size = new System.Drawing.Size(15, 14);
+        this.chShow.TabIndex = 2;
+        this.chShow.UseVisualStyleBackColor = true;
+        this.chShow.CheckedChanged += new System.EventHandler(this.chShow_CheckedChanged);
+        // 
+        // pictnum
+        // 
+        this.pictnum.Image = ((System.Drawing.Image)(resources.GetObject(StringLookup.afw(-606353753))));
+        this.pictnum.Location = new System.Drawing.Point(5, 500);
+        this.pictnum.Name = StringLookup.afw(-606353729);
+        this.pictnum.Size = new System.Drawing.Size(168, 49);
+        this.pictnum.TabIndex = 34;
+        this.pictnum.TabStop = false;
+        this.pictnum.Visible = false;
+        this.pictnum.Click += new System.EventHandler(this.numImage_MouseEnter);
+        // 
+        // button5
+        // 
+        this.button5.BackColor = System.Drawing.Color.White;
+        this.button5.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.button5.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.button5.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+        this.button5.Location = new System.Drawing.Point(257, 510);
+        this.button5.Name = StringLookup.afw(-606347914);
+        this.button5.Size = new System.Drawing.Size(105, 31);
+        this.button5.TabIndex = 32;
+        this.button5.Text = StringLookup.afw(-606339800);
+        this.button5.UseVisualStyleBackColor = false;
+        this.button5.Click += new System.EventHandler(this.button5_Click);
+        // 
+        // groupBox2
+        // 
+        this.groupBox2.Controls.Add(this.radSubjectMatch);
+        this.groupBox2.Controls.Add(this.texTo);
+        this.groupBox2.Controls.Add(this.texSender);
+        this.groupBox2.Controls.Add(this.texSubejct);
+        this.groupBox2.Controls.Add(this.radCreationTimeOlder);
+        this.groupBox2.Controls.Add(this.radReceiverMatch);
+        this.groupBox2.Controls.Add(this.dateTimePicker2);
+        this.groupBox2.Controls.Add(this.button3);
+        this.groupBox2.Controls.Add(this.radRecivierName);
+        this.groupBox2.Controls.Add(this.radCreationTimeNewer);
+        this.groupBox2.Controls.Add(this.dateTimePicker3);
+        this.groupBox2.Controls.Add(this.button2);
+        this.groupBox2.Controls.Add(this.radSenderMatch);
+        this.groupBox2.Controls.Add(this.button1);
+        this.groupBox2.Controls.Add(this.dateTimePicker4);
+        this.groupBox2.Controls.Add(this.radCreationTimeMatch);
+        this.groupBox2.Location = new System.Drawing.Point(8, 11);
+        this.groupBox2.Name = StringLookup.afw(-606353448);
+        this.groupBox2.Size = new System.Drawing.Size(519, 308);
+        this.groupBox2.TabIndex = 18;
+        this.groupBox2.TabStop = false;
+        this.groupBox2.Text = StringLookup.afw(-606353617);
+        this.groupBox2.Enter += new System.EventHandler(this.groupBox2_Enter);
+        // 
+        // radSubjectMatch
+        // 
+        this.radSubjectMatch.AutoSize = true;
+        this.radSubjectMatch.Location = new System.Drawing.Point(13, 126);
+        this.radSubjectMatch.Name = StringLookup.afw(-606353659);
+        this.radSubjectMatch.Size = new System.Drawing.Size(73, 17);
+        this.radSubjectMatch.TabIndex = 17;
+        this.radSubjectMatch.Text = StringLookup.afw(-606339237);
+        this.radSubjectMatch.UseVisualStyleBackColor = true;
+        this.radSubjectMatch.CheckedChanged += new System.EventHandler(this.textSubject_CheckedChanged);
+        // 
+        // texTo
+        // 
+        this.texTo.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.texTo.Location = new System.Drawing.Point(139, 22);
+        this.texTo.Name = StringLookup.afw(-606343106);
+        this.texTo.Size = new System.Drawing.Size(247, 26);
+        this.texTo.TabIndex = 1;
+        this.texTo.TextChanged += new System.EventHandler(this.texTo_TextChanged);
+        // 
+        // texSender
+        // 
+        this.texSender.Enabled = false;
+        this.texSender.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.texSender.Location = new System.Drawing.Point(140, 68);
+        this.texSender.Name = StringLookup.afw(-606353636);
+        this.texSender.Size = new System.Drawing.Size(246, 26);
+        this.texSender.TabIndex = 1;
+        this.texSender.TextChanged += new System.EventHandler(this.texSender_TextChanged);
+        // 
+        // texSubejct
+        // 
+        this.texSubejct.Enabled = false;
+        this.texSubejct.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.texSubejct.Location = new System.Drawing.Point(140, 117);
+        this.texSubejct.Name = StringLookup.afw(-606345358);
+        this.texSubejct.Size = new System.Drawing.Size(246, 26);
+        this.texSubejct.TabIndex = 1;
+        this.texSubejct.TextChanged += new System.EventHandler(this.texSubejct_TextChanged);
+        // 
+        // radCreationTimeOlder
+        // 
+        this.radCreationTimeOlder.AutoSize = true;
+        this.radCreationTimeOlder.Location = new System.Drawing.Point(13, 165);
+        this.radCreationTimeOlder.Name = StringLookup.afw(-606353559);
+        this.radCreationTimeOlder.Size = new System.Drawing.Size(105, 17);
+        this.radCreationTimeOlder.TabIndex = 17;
+        this.radCreationTimeOlder.Text = StringLookup.afw(-606353540);
+        this.radCreationTimeOlder.UseVisualStyleBackColor = true;
+        this.radCreationTimeOlder.CheckedChanged += new System.EventHandler(this.Bold_CheckedChanged);
+        // 
+        // radReceiverMatch
+        // 
+        this.radReceiverMatch.AutoSize = true;
+        this.radReceiverMatch.Location = new System.Drawing.Point(13, 200);
+        this.radReceiverMatch.Name = StringLookup.afw(-606353582);
+        this.radReceiverMatch.Size = new System.Drawing.Size(88, 17);
+        this.radReceiverMatch.TabIndex = 15;
+        this.radReceiverMatch.Text = StringLookup.afw(-606357339);
+        this.radReceiverMatch.UseVisualStyleBackColor = true;
+        this.radReceiverMatch.CheckedChanged += new System.EventHandler(this.Temp_CheckedChanged);
+        // 
+        // dateTimePicker2
+        // 
+        this.dateTimePicker2.Enabled = false;
+        this.dateTimePicker2.Location = new System.Drawing.Point(139, 200);
+        this.dateTimePicker2.Name = StringLookup.afw(-606357321);
+        this.dateTimePicker2.Size = new System.Drawing.Size(246, 20);
+        this.dateTimePicker2.TabIndex = 14;
+        this.dateTimePicker2.ValueChanged += new System.EventHandler(this.dateTimePicker2_ValueChanged);
+        // 
+        // button3
+        // 
+        this.button3.BackColor = System.Drawing.Color.White;
+        this.button3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.button3.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.button3.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+        this.button3.Location = new System.Drawing.Point(408, 21);
+        this.button3.Name = StringLookup.afw(-606357370);
+        this.button3.Size = new System.Drawing.Size(105, 31);
+        this.button3.TabIndex = 12;
+        this.button3.Text = StringLookup.afw(-606343651);
+        this.button3.UseVisualStyleBackColor = false;
+        this.button3.Click += new System.EventHandler(this.Search);
+        // 
+        // radRecivierName
+        // 
+        this.radRecivierName.AutoSize = true;
+        this.radRecivierName.Checked = true;
+        this.radRecivierName.Location = new System.Drawing.Point(13, 28);
+        this.radRecivierName.Name = StringLookup.afw(-606357349);
+        this.radRecivierName.Size = new System.Drawing.Size(40, 17);
+        this.radRecivierName.TabIndex = 15;
+        this.radRecivierName.TabStop = true;
+        this.radRecivierName.Text = StringLookup.afw(-606343106);
+        this.radRecivierName.UseVisualStyleBackColor = true;
+        this.radRecivierName.CheckedChanged += new System.EventHandler(this.Reciviername_CheckedChanged);
+        // 
+        // radCreationTimeNewer
+        // 
+        this.radCreationTimeNewer.AutoSize = true;
+        this.radCreationTimeNewer.Location = new System.Drawing.Point(13, 240);
+        this.radCreationTimeNewer.Name = StringLookup.afw(-606357265);
+        this.radCreationTimeNewer.Size = new System.Drawing.Size(96, 17);
+        this.radCreationTimeNewer.TabIndex = 15;
+        this.radCreationTimeNewer.Text = StringLookup.afw(-606357309);
+        this.radCreationTimeNewer.UseVisualStyleBackColor = true;
+        this.radCreationTimeNewer.CheckedChanged += new System.EventHandler(this.Italic_CheckedChanged);
+        // 
+        // dateTimePicker3
+        // 
+        this.dateTimePicker3.Enabled = false;
+        this.dateTimePicker3.Location = new System.Drawing.Point(138, 240);
+        this.dateTimePicker3.Name = StringLookup.afw(-606357290);
+        this.dateTimePicker3.Size = new System.Drawing.Size(247, 20);
+        this.dateTimePicker3.TabIndex = 14;
+        this.dateTimePicker3.ValueChanged += new System.EventHandler(this.dateTimePicker3_ValueChanged);
+        // 
+        // button2
+        // 
+        this.button2.BackColor = System.Drawing.Color.White;
+        this.button2.Enabled = false;
+        this.button2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.button2.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.button2.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+        this.button2.Location = new System.Drawing.Point(408, 67);
+        this.button2.Name = StringLookup.afw(-606357462);
+        this.button2.Size = new System.Drawing.Size(105, 31);
+        this.button2.TabIndex = 12;
+        this.button2.Text = StringLookup.afw(-606357443);
+        this.button2.UseVisualStyleBackColor = false;
+        this.button2.Click += new System.EventHandler(this.thread_alive);
+        // 
+        // radSenderMatch
+        // 
+        this.radSenderMatch.AutoSize = true;
+        this.radSenderMatch.Location = new System.Drawing.Point(13, 77);
+        this.radSenderMatch.Name = StringLookup.afw(-606357498);
+        this.radSenderMatch.Size = new System.Drawing.Size(56, 17);
+        this.radSenderMatch.TabIndex = 15;
+        this.radSenderMatch.Text = StringLookup.afw(-606343115);
+        this.radSenderMatch.UseVisualStyleBackColor = true;
+        this.radSenderMatch.CheckedChanged += new System.EventHandler(this.texSender_CheckedChanged);
+        // 
+        // button1
+        // 
+        this.button1.BackColor = System.Drawing.Color.White;
+        this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.button1.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.button1.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+        this.button1.Location = new System.Drawing.Point(408, 116);
+        this.button1.Name = StringLookup.afw(-606357476);
+        this.button1.Size = new System.Drawing.Size(105, 31);
+        this.button1.TabIndex = 12;
+        this.button1.Text = StringLookup.afw(-606357390);
+        this.button1.UseVisualStyleBackColor = false;
+        this.button1.Click += new System.EventHandler(this.reset);
+        // 
+        // dateTimePicker4
+        // 
+        this.dateTimePicker4.Enabled = false;
+        this.dateTimePicker4.Location = new System.Drawing.Point(139, 161);
+        this.dateTimePicker4.Name = StringLookup.afw(-606357435);
+        this.dateTimePicker4.Size = new System.Drawing.Size(246, 20);
+        this.dateTimePicker4.TabIndex = 14;
+        this.dateTimePicker4.ValueChanged += new System.EventHandler(this.dateTimePicker4_ValueChanged);
+        // 
+        // radCreationTimeMatch
+        // 
+        this.radCreationTimeMatch.AutoSize = true;
+        this.radCreationTimeMatch.Location = new System.Drawing.Point(13, 277);
+        this.radCreationTimeMatch.Name = StringLookup.afw(-606357416);
+        this.radCreationTimeMatch.Size = new System.Drawing.Size(106, 17);
+        this.radCreationTimeMatch.TabIndex = 15;
+        this.radCreationTimeMatch.Text = StringLookup.afw(-606357073);
+        this.radCreationTimeMatch.UseVisualStyleBackColor = true;
+        this.radCreationTimeMatch.CheckedChanged += new System.EventHandler(this.radCreationTimeMatch_CheckedChanged);
+        // 
+        // button4
+        // 
+        this.button4.BackColor = System.Drawing.Color.White;
+        this.button4.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.button4.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.button4.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+        this.button4.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+        this.button4.Location = new System.Drawing.Point(416, 510);
+        this.button4.Name = StringLookup.afw(-606347773);
+        this.button4.Size = new System.Drawing.Size(105, 31);
+        this.button4.TabIndex = 33;
+        this.button4.Text = StringLookup.afw(-606343458);
+        this.button4.UseVisualStyleBackColor = false;
+        this.button4.Click += new System.EventHandler(this.button4_Click);
+        // 
+        // listView1
+        // 
+        this.listView1.AllowColumnReorder = true;
+        this.listView1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        this.listView1.CheckBoxes = true;
+        this.listView1.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.columnHeader1,
+            this.columnHeader2,
+            this.columnHeader3,
+            this.columnHeader4,
+            this.columnHeader5});
+        this.listView1.ContextMenuStrip = this.contextMenuStrip1;
+        this.listView1.FullRowSelect = true;
+        this.listView1.GridLines = true;
+        this.listView1.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+        this.listView1.Location = new System.Drawing.Point(8, 325);
+        this.listView1.MultiSelect = false;
+        this.listView1.Name = StringLookup.afw(-606347176);
+        this.listView1.ShowItemToolTips = true;
+        this.listView1.Size = new System.Drawing.Size(519, 173);
+        this.listView1.SmallImageList = this.imageList1;
+        this.listView1.TabIndex = 1;
+        this.listView1.UseCompatibleStateImageBehavior = false;
+        this.listView1.View = System.Windows.Forms.View.Details;
+        this.listView1.SelectedIndexChanged += new System.EventHandler(this.listView1_SelectedIndexChanged);
+        // 
+        // columnHeader1
+        // 
+        this.columnHeader1.Text = string.Empty;
+        this.columnHeader1.Width = 40;
+        // 
+        // columnHeader2
+        // 
+        this.columnHeader2.Text = StringLookup.afw(-606343115);
+        this.columnHeader2.Width = 100;
+        // 
+        // columnHeader3
+        // 
+        this.columnHeader3.Text = StringLookup.afw(-606343106);
+        this.columnHeader3.Width = 130;
+        // 
+        // columnHeader4
+        // 
+        this.columnHeader4.Text = StringLookup.afw(-606339237);
+        this.columnHeader4.Width = 120;
+        // 
+        // columnHeader5
+        // 
+        this.columnHeader5.Text = StringLookup.afw(-606343159);
+        this.columnHeader5.Width = 220;
+        // 
+        // contextMenuStrip1
+        // 
+        this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toExtractMSGToolStripMenuItem,
+            this.toExtractEMLToolStripMenuItem,
+            this.toExtractRTFToolStripMenuItem,
+            this.toExtractHTMLToolStripMenuItem,
+            this.toExtractMHTMLToolStripMenuItem});
+        this.contextMenuStrip1.Name = StringLookup.afw(-606346839);
+        this.contextMenuStrip1.Size = new System.Drawing.Size(178, 214);
+        this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
+        // 
+        // toExtractMSGToolStripMenuItem
+        // 
+        this.toExtractMSGToolStripMenuItem.Image = ((System.Drawing.Image)(LicenseConfig.aas()));
+        this.toExtractMSGToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+        this.toExtractMSGToolStripMenuItem.Name = StringLookup.afw(-606346879);
+        this.toExtractMSGToolStripMenuItem.Size = new System.Drawing.Size(177, 42);
+        this.toExtractMSGToolStripMenuItem.Text = StringLookup.afw(-606346784);
+        this.toExtractMSGToolStripMenuItem.Click += new System.EventHandler(this.toEML);
+        // 
+        // toExtractEMLToolStripMenuItem
+        // 
+        this.toExtractEMLToolStripMenuItem.Image = ((System.Drawing.Image)(LicenseConfig.zs()));
+        this.toExtractEMLToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+        this.toExtractEMLToolStripMenuItem.Name = StringLookup.afw(-606346766);
+        this.toExtractEMLToolStripMenuItem.Size = new System.Drawing.Size(177, 42);
+        this.toExtractEMLToolStripMenuItem.Text = StringLookup.afw(-606346795);
+        this.toExtractEMLToolStripMenuItem.Click += new System.EventHandler(this.tomsg);
+        // 
+        // toExtractRTFToolStripMenuItem
+        // 
+        this.toExtractRTFToolStripMenuItem.Image = ((System.Drawing.Image)(LicenseConfig.abl()));
+        this.toExtractRTFToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+        this.toExtractRTFToolStripMenuItem.Name = StringLookup.afw(-606346969);
+        this.toExtractRTFToolStripMenuItem.Size = new System.Drawing.Size(177, 42);
+        this.toExtractRTFToolStripMenuItem.Text = StringLookup.afw(-606347002);
+        this.toExtractRTFToolStripMenuItem.Click += new System.EventHandler(this.tortf);
+        // 
+        // toExtractHTMLToolStripMenuItem
+        // 
+        this.toExtractHTMLToolStripMenuItem.Image = ((System.Drawing.Image)(LicenseConfig.aad()));
+        this.toExtractHTMLToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+        this.toExtractHTMLToolStripMenuItem.Name = StringLookup.afw(-606346984);
+        this.toExtractHTMLToolStripMenuItem.Size = new System.Drawing.Size(177, 42);
+        this.toExtractHTMLToolStripMenuItem.Text = StringLookup.afw(-606346886);
+        this.toExtractHTMLToolStripMenuItem.Click += new System.EventHandler(this.tohtml);
+        // 
+        // toExtractMHTMLToolStripMenuItem
+        // 
+        this.toExtractMHTMLToolStripMenuItem.Image = ((System.Drawing.Image)(LicenseConfig.aap()));
+        this.toExtractMHTMLToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+        this.toExtractMHTMLToolStripMenuItem.Name = StringLookup.afw(-606346929);
+        this.toExtractMHTMLToolStripMenuItem.Size = new System.Drawing.Size(177, 42);
+        this.toExtractMHTMLToolStripMenuItem.Text = StringLookup.afw(-606346576);
+        this.toExtractMHTMLToolStripMenuItem.Click += new System.EventHandler(this.tomhtml);
+        // 
+        // imageList1
+        // 
+        this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringLookup.afw(-606346620))));
+        this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
+        this.imageList1.Images.SetKeyName(0, StringLookup.afw(-606346524));
+        this.imageList1.Images.SetKeyName(1, StringLookup.afw(-606346501));
+        this.imageList1.Images.SetKeyName(2, StringLookup.afw(-606346539));
+        this.imageList1.Images.SetKeyName(3, StringLookup.afw(-606346708));
+        // 
+        // saveFileDialog1
+        // 
+        this.saveFileDialog1.FileOk += new System.ComponentModel.CancelEventHandler(this.saveFileDialog1_FileOk);
+        // 
+        // PstSearchForm
+        // 
+        this.AcceptButton = this.button3;
+        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.ClientSize = new System.Drawing.Size(787, 552);
+        this.Controls.Add(this.splitContainer1);
+        this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringLookup.afw(-606340418))));
+        this.MaximizeBox = false;
+        this.MaximumSize = new System.Drawing.Size(803, 591);
+        this.MinimizeBox = false;
+        this.MinimumSize = new System.Drawing.Size(803, 591);
+        this.Name = StringLookup.afw(-606357115);
+        this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+        this.Text = StringLookup.afw(-606357097);
+        this.Load += new System.EventHandler(this.Search_Load);
+        this.splitContainer1.Panel1.ResumeLayout(false);
+        this.splitContainer1.Panel2.ResumeLayout(false);
+        this.splitContainer1.Panel2.PerformLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
+        this.splitContainer1.ResumeLayout(false);
+        ((System.ComponentModel.ISupportInitialize)(this.pictnum)).EndInit();
+        this.groupBox2.ResumeLayout(false);
+        this.groupBox2.PerformLayout();
+        this.contextMenuStrip1.ResumeLayout(false);
+        this.ResumeLayout(false);
+
+    }
+
+    private void saveFileDialog1_FileOk(object sender, CancelEventArgs e)
+    {
+
+    }
+
+    private void dateTimePicker2_ValueChanged(object sender, EventArgs e)
+    {
+
+    }
+
+    private void dateTimePicker4_ValueChanged(object sender, EventArgs e)
+    {
+
+    }
+
+    private void dateTimePicker3_ValueChanged(object sender, EventArgs e)
+    {
+
+    }
+
+    private void radCreationTimeMatch_CheckedChanged(object sender, EventArgs e)
+    {
+
+    }
+
+    private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
+    {
+
+    }
+
+    /// <summary>
+    /// Runs on the UI thread through Invoke before the scan starts. It shows the progress image and
+    /// removes old rows.
+    /// </summary>
+    void BeginSearchDisplay()
+    {
+        listView1.Items.Clear();
+        pictnum.Visible = true;
+    }
+    void EndSearchDisplay()
+    {
+        pictnum.Visible = false;
+     
+    }
+    /// <summary>
+    /// Called through Invoke after a search ends normally, because Stop has no effect once the
+    /// worker is done.
+    /// </summary>
+    void DisableStopButton()
+    {
+        button2.Enabled = false;
+    }
+}

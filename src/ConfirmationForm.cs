@@ -39,4 +39,17 @@ public sealed partial class ConfirmationForm : Form
 		}
 		base.Dispose(disposing);
 	}
+
+	private void OkButton_Click(object sender, System.EventArgs e)
+	{
+		confirmed = true;
+		DialogResult = DialogResult.OK;
+		Close();
+	}
+
+	private void CancelButton_Click(object sender, System.EventArgs e)
+	{
+		DialogResult = DialogResult.Cancel;
+		Close();
+	}
 }

@@ -709,7 +709,7 @@ public sealed class ExportForm : Form
                         this.Invoke(new MethodInvoker(() => this.lblStatus.Text = StringLookup.afw(-606347395) + folder.DisplayName + StringLookup.afw(-606351210) + message.Subject + StringLookup.afw(-606347440)));
                         try
                         {
-                            bool limitReached = count >= 20;
+                            bool limitReached = this.isDemo && !(count < 20);
                             if (limitReached)
                                 return;
                             this.SaveCalendar(message, folderPath + StringLookup.afw(-606345366));
@@ -753,7 +753,7 @@ public sealed class ExportForm : Form
                             this.Invoke(new MethodInvoker(() => this.lblStatus.Text = StringLookup.afw(-606347395) + folder.DisplayName + StringLookup.afw(-606351210) + subject + StringLookup.afw(-606347440)));
                             // The subject is cleaned and shown on the label before the count
                             // check, so the last label update can name an item that is not saved.
-                            bool limitReached = count >= 20;
+                            bool limitReached = this.isDemo && !(count < 20);
                             if (limitReached)
                                 return;
                             string sender = this.ToFileNamePart(message.SenderEmailAddress);

@@ -124,4 +124,95 @@ public sealed partial class ExportOptionsForm : global::System.Windows.Forms.For
 		}
 		base.Dispose(disposing);
 	}
+
+	private void BrowsePictureBox_Click(object sender, global::System.EventArgs e)
+	{
+		// Cancelling the folder browser keeps the previously chosen path.
+		bool folderChosen = folderBrowserDialog.ShowDialog() == global::System.Windows.Forms.DialogResult.OK;
+		if (folderChosen)
+		{
+			destinationTextBox.Text = folderBrowserDialog.SelectedPath;
+		}
+	}
+
+	private void ExportButton_Click(object sender, global::System.EventArgs e)
+	{
+		bool noDestination = destinationTextBox.Text == string.Empty;
+		if (noDestination)
+		{
+			global::System.Windows.Forms.MessageBox.Show("Please choose a destination folder.", "Export folders", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk);
+			return;
+		}
+		// The contacts and calendars entries of the format list choose ExportForm's mode; every
+		// other entry is a format, exported from the ticked folders or from all of them.
+		string mode;
+		if (formatComboBox.Text == StringLookup.afw(-606348305))
+		{
+			mode = StringLookup.afw(-606348305);
+		}
+		else if (formatComboBox.Text == StringLookup.afw(-606348531))
+		{
+			mode = StringLookup.afw(-606348531);
+		}
+		else if (selectedFoldersRadioButton.Checked)
+		{
+			mode = StringLookup.afw(-606348371);
+		}
+		else
+		{
+			mode = StringLookup.afw(-606348844);
+		}
+		bool isDemo = (object)licensing.MyLicense == null || licensing.MyLicense.IsDemo;
+		new global::ExportForm(storage, folderTreeView, outputPath, namingComboBox.Text, destinationTextBox.Text, mode, formatComboBox.Text, splitCheckBox.Checked, splitSizeNumericUpDown.Value, splitUnitComboBox.Text, isDemo).ShowDialog();
+	}
+
+	private void CancelButton_Click(object sender, global::System.EventArgs e)
+	{
+		Close();
+	}
+
+	private void CheckMenuItem_Click(object sender, global::System.EventArgs e)
+	{
+		if (folderTreeView.SelectedNode != null)
+		{
+			folderTreeView.SelectedNode.Checked = true;
+		}
+	}
+
+	private void UncheckMenuItem_Click(object sender, global::System.EventArgs e)
+	{
+		if (folderTreeView.SelectedNode != null)
+		{
+			folderTreeView.SelectedNode.Checked = false;
+		}
+	}
+
+	private void CheckAllMenuItem_Click(object sender, global::System.EventArgs e)
+	{
+		SetCheckedAll(folderTreeView.Nodes, true);
+	}
+
+	private void UncheckAllMenuItem_Click(object sender, global::System.EventArgs e)
+	{
+		SetCheckedAll(folderTreeView.Nodes, false);
+	}
+
+	private void ExpandMenuItem_Click(object sender, global::System.EventArgs e)
+	{
+		folderTreeView.ExpandAll();
+	}
+
+	private void CollapseMenuItem_Click(object sender, global::System.EventArgs e)
+	{
+		folderTreeView.CollapseAll();
+	}
+
+	private void SetCheckedAll(global::System.Windows.Forms.TreeNodeCollection nodes, bool isChecked)
+	{
+		foreach (global::System.Windows.Forms.TreeNode node in nodes)
+		{
+			node.Checked = isChecked;
+			SetCheckedAll(node.Nodes, isChecked);
+		}
+	}
 }

@@ -49,4 +49,58 @@ public sealed partial class ImportForm : global::System.Windows.Forms.Form
 		}
 		base.Dispose(disposing);
 	}
+
+	public global::Aspose.Email.Outlook.Pst.PersonalStorage Storage
+	{
+		get { return storage; }
+	}
+
+	public string FilePath
+	{
+		get { return filePath; }
+	}
+
+	private void BrowseButton_Click(object sender, global::System.EventArgs e)
+	{
+		bool isChosen = openFileDialog.ShowDialog() == global::System.Windows.Forms.DialogResult.OK;
+		if (isChosen)
+		{
+			fileTextBox.Text = openFileDialog.FileName;
+		}
+	}
+
+	/// <summary>
+	/// Opens the chosen store and closes with OK; an empty path or a file that cannot be read is
+	/// told in a message box and the form stays open.
+	/// </summary>
+	private void ImportButton_Click(object sender, global::System.EventArgs e)
+	{
+		bool noPath = fileTextBox.Text.Trim() == string.Empty;
+		if (noPath)
+		{
+			global::System.Windows.Forms.MessageBox.Show("Choose an .ost or .pst file first.", "Open", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk);
+			return;
+		}
+		filePath = fileTextBox.Text;
+		progressBar.Style = global::System.Windows.Forms.ProgressBarStyle.Marquee;
+		statusLabel.Text = "Opening " + global::System.IO.Path.GetFileName(filePath) + "...";
+		Refresh();
+		try
+		{
+			storage = global::Aspose.Email.Outlook.Pst.PersonalStorage.FromFile(filePath);
+		}
+		catch (global::System.Exception ex)
+		{
+			progressBar.Style = global::System.Windows.Forms.ProgressBarStyle.Blocks;
+			statusLabel.Text = string.Empty;
+			global::System.Windows.Forms.MessageBox.Show("The file could not be opened: " + ex.Message, "Open", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Hand);
+			return;
+		}
+		rootFolder = storage.RootFolder;
+		progressBar.Style = global::System.Windows.Forms.ProgressBarStyle.Blocks;
+		progressBar.Value = progressBar.Maximum;
+		statusLabel.Text = "Done.";
+		DialogResult = global::System.Windows.Forms.DialogResult.OK;
+		Close();
+	}
 }

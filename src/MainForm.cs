@@ -307,4 +307,270 @@ public sealed partial class MainForm : global::System.Windows.Forms.Form
 
 		public FolderLoopState State;
 	}
+
+	private void Open_Click(object sender, global::System.EventArgs e)
+	{
+		ImportForm importForm = new ImportForm();
+		bool imported = importForm.ShowDialog() == global::System.Windows.Forms.DialogResult.OK;
+		if (imported)
+		{
+			personalStorage = importForm.Storage;
+			storagePath = importForm.FilePath;
+			fileStatusLabel.Text = storagePath;
+			folderTreeView.Nodes.Clear();
+			messageListView.Items.Clear();
+			messages.Clear();
+			progressLabel.Text = "Loading folders...";
+			progressBar.Style = global::System.Windows.Forms.ProgressBarStyle.Marquee;
+			loadThread = new global::System.Threading.Thread(LoadFolders);
+			loadThread.IsBackground = true;
+			loadThread.Start();
+		}
+	}
+
+	/// <summary>
+	/// Runs on loadThread: builds the whole folder tree off the UI thread, then hands it to the
+	/// tree view through Invoke.
+	/// </summary>
+	private void LoadFolders()
+	{
+		global::System.Windows.Forms.TreeNode rootNode = CreateFolderNode(personalStorage.RootFolder);
+		Invoke(new global::System.Windows.Forms.MethodInvoker(delegate
+		{
+			folderTreeView.Nodes.Add(rootNode);
+			rootNode.Expand();
+			progressBar.Style = global::System.Windows.Forms.ProgressBarStyle.Blocks;
+			progressLabel.Text = string.Empty;
+			statusLabel.Text = "Ready";
+		}));
+	}
+
+	/// <summary>
+	/// Name is the display name and Tag the entry id; the text is the form PstSearchForm.AddNode
+	/// writes, which ExportForm parses for the item count.
+	/// </summary>
+	private global::System.Windows.Forms.TreeNode CreateFolderNode(global::Aspose.Email.Outlook.Pst.FolderInfo folder)
+	{
+		global::System.Windows.Forms.TreeNode node = new global::System.Windows.Forms.TreeNode(folder.DisplayName + StringLookup.afw(-606339139) + folder.ContentCount + StringLookup.afw(-606339196));
+		node.Name = folder.DisplayName;
+		node.Tag = folder.EntryIdString;
+		foreach (global::Aspose.Email.Outlook.Pst.FolderInfo subFolder in folder.GetSubFolders())
+		{
+			node.Nodes.Add(CreateFolderNode(subFolder));
+		}
+		return node;
+	}
+
+	private global::Aspose.Email.Outlook.Pst.FolderInfo FindFolder(global::Aspose.Email.Outlook.Pst.FolderInfo folder, string entryId)
+	{
+		if (folder.EntryIdString == entryId)
+		{
+			return folder;
+		}
+		foreach (global::Aspose.Email.Outlook.Pst.FolderInfo subFolder in folder.GetSubFolders())
+		{
+			global::Aspose.Email.Outlook.Pst.FolderInfo found = FindFolder(subFolder, entryId);
+			if (found != null)
+			{
+				return found;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// Fills messageListView and messages together, so a row's index is its message's index.
+	/// </summary>
+	private void FolderTreeView_AfterSelect(object sender, global::System.Windows.Forms.TreeViewEventArgs e)
+	{
+		activeFolder = FindFolder(personalStorage.RootFolder, (string)e.Node.Tag);
+		currentFolder = activeFolder;
+		messages.Clear();
+		messageListView.BeginUpdate();
+		messageListView.Items.Clear();
+		foreach (global::Aspose.Email.Outlook.MapiMessage message in activeFolder.EnumerateMapiMessages())
+		{
+			messages.Add(message);
+			global::System.Windows.Forms.ListViewItem item = new global::System.Windows.Forms.ListViewItem(message.SenderName);
+			item.SubItems.Add(message.Subject);
+			item.SubItems.Add(message.DeliveryTime.ToString());
+			item.SubItems.Add(message.DeliveryTime.ToString());
+			item.SubItems.Add(GetMessageSize(message));
+			messageListView.Items.Add(item);
+		}
+		messageListView.EndUpdate();
+		statusLabel.Text = messages.Count + " messages";
+	}
+
+	/// <summary>
+	/// The message's size as the text of its body plus the bytes of its attachments, in KB.
+	/// </summary>
+	private string GetMessageSize(global::Aspose.Email.Outlook.MapiMessage message)
+	{
+		long size = message.Body == null ? 0 : message.Body.Length;
+		foreach (global::Aspose.Email.Outlook.MapiAttachment attachment in message.Attachments)
+		{
+			size += attachment.BinaryData == null ? 0 : attachment.BinaryData.Length;
+		}
+		return (size + 1023) / 1024 + " KB";
+	}
+
+	private void MessageListView_SelectedIndexChanged(object sender, global::System.EventArgs e)
+	{
+		bool hasSelection = messageListView.SelectedIndices.Count > 0;
+		if (hasSelection)
+		{
+			currentMessage = messages[messageListView.SelectedIndices[0]];
+			fromValueLabel.Text = currentMessage.SenderName;
+			toValueLabel.Text = currentMessage.DisplayTo;
+			subjectValueLabel.Text = currentMessage.Subject;
+			dateLabel.Text = currentMessage.DeliveryTime.ToString();
+			messageBrowser.DocumentText = currentMessage.BodyHtml;
+			attachments.Clear();
+			attachmentListView.Items.Clear();
+			foreach (global::Aspose.Email.Outlook.MapiAttachment attachment in currentMessage.Attachments)
+			{
+				attachments.Add(attachment);
+				attachmentListView.Items.Add(attachment.FileName);
+			}
+		}
+	}
+
+	/// <summary>
+	/// The folder's display name is the item type, so a folder named with a contact, calendar,
+	/// note, task or journal marker opens the viewer's matching tab.
+	/// </summary>
+	private void OpenMessage_Click(object sender, global::System.EventArgs e)
+	{
+		bool hasSelection = messageListView.SelectedIndices.Count > 0;
+		if (hasSelection)
+		{
+			MapiMessageViewer viewer = new MapiMessageViewer(messages[messageListView.SelectedIndices[0]], activeFolder.DisplayName, storagePath);
+			viewer.ShowDialog();
+		}
+	}
+
+	private void ExportMessage_Click(object sender, global::System.EventArgs e)
+	{
+		bool hasSelection = messageListView.SelectedIndices.Count > 0;
+		if (hasSelection)
+		{
+			ExportForm2 exportForm = new ExportForm2(messages[messageListView.SelectedIndices[0]]);
+			exportForm.ShowDialog();
+		}
+	}
+
+	private void ExportCheckedMessages_Click(object sender, global::System.EventArgs e)
+	{
+		global::System.Collections.Generic.List<global::Aspose.Email.Outlook.MapiMessage> checkedMessages = new global::System.Collections.Generic.List<global::Aspose.Email.Outlook.MapiMessage>();
+		foreach (global::System.Windows.Forms.ListViewItem item in messageListView.CheckedItems)
+		{
+			checkedMessages.Add(messages[item.Index]);
+		}
+		bool hasChecked = checkedMessages.Count > 0;
+		if (hasChecked)
+		{
+			ExportForm2 exportForm = new ExportForm2(checkedMessages);
+			exportForm.ShowDialog();
+		}
+		else
+		{
+			global::System.Windows.Forms.MessageBox.Show("Tick the messages to export first.", "Export", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk);
+		}
+	}
+
+	private void SelectAllCheckBox_CheckedChanged(object sender, global::System.EventArgs e)
+	{
+		foreach (global::System.Windows.Forms.ListViewItem item in messageListView.Items)
+		{
+			item.Checked = selectAllCheckBox.Checked;
+		}
+	}
+
+	/// <summary>
+	/// Saving an attachment needs a full licence, checked as the message viewer checks it; in demo
+	/// only the registration form is shown.
+	/// </summary>
+	private void SaveAttachmentMenuItem_Click(object sender, global::System.EventArgs e)
+	{
+		bool isDemo = (object)licensing.MyLicense == null || licensing.MyLicense.IsDemo;
+		if (isDemo)
+		{
+			RegistrationForm registrationForm = new RegistrationForm();
+			registrationForm.ShowDialog();
+		}
+		else
+		{
+			bool hasSelection = attachmentListView.SelectedIndices.Count > 0;
+			if (hasSelection)
+			{
+				global::Aspose.Email.Outlook.MapiAttachment attachment = attachments[attachmentListView.SelectedIndices[0]];
+				saveFileDialog.FileName = attachment.FileName;
+				bool isConfirmed = saveFileDialog.ShowDialog() == global::System.Windows.Forms.DialogResult.OK;
+				if (isConfirmed)
+				{
+					attachment.Save(saveFileDialog.FileName);
+				}
+			}
+		}
+	}
+
+	private void Export_Click(object sender, global::System.EventArgs e)
+	{
+		bool noStorage = personalStorage == null;
+		if (noStorage)
+		{
+			global::System.Windows.Forms.MessageBox.Show("Open a mail store first.", "Export", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk);
+		}
+		else
+		{
+			ExportOptionsForm exportOptionsForm = new ExportOptionsForm(folderTreeView, personalStorage.RootFolder, storagePath, personalStorage);
+			exportOptionsForm.ShowDialog();
+		}
+	}
+
+	private void Search_Click(object sender, global::System.EventArgs e)
+	{
+		bool noStorage = personalStorage == null;
+		if (noStorage)
+		{
+			global::System.Windows.Forms.MessageBox.Show("Open a mail store first.", "Search", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk);
+		}
+		else
+		{
+			PstSearchForm searchForm = new PstSearchForm(folderTreeView, personalStorage.RootFolder, storagePath, personalStorage);
+			searchForm.ShowDialog();
+		}
+	}
+
+	private void About_Click(object sender, global::System.EventArgs e)
+	{
+		AboutForm aboutForm = new AboutForm();
+		aboutForm.ShowDialog();
+	}
+
+	private void Register_Click(object sender, global::System.EventArgs e)
+	{
+		RegistrationForm registrationForm = new RegistrationForm();
+		registrationForm.ShowDialog();
+	}
+
+	private void Buy_Click(object sender, global::System.EventArgs e)
+	{
+		ProductDemoReminder reminder = new ProductDemoReminder();
+		reminder.ShowDialog();
+	}
+
+	/// <summary>
+	/// Only the Exit button and menu item ask; the window closes only when the answer is OK.
+	/// </summary>
+	private void Exit_Click(object sender, global::System.EventArgs e)
+	{
+		ConfirmationForm confirmationForm = new ConfirmationForm();
+		bool confirmed = confirmationForm.ShowDialog() == global::System.Windows.Forms.DialogResult.OK;
+		if (confirmed)
+		{
+			Close();
+		}
+	}
 }

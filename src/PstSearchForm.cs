@@ -22,8 +22,8 @@ public sealed class PstSearchForm : Form
     /// </summary>
     bool chang = false;
     /// <summary>
-    /// Display names of the ticked tree nodes. The search scans one folder per entry. Names are
-    /// only ever added here, never removed, so a name stays after its node is unticked.
+    /// Display names of the ticked tree nodes. The search scans one folder per entry. A name is
+    /// removed again when its node is unticked.
     /// </summary>
     List<String> path = new List<String>();
     /// <summary>
@@ -138,6 +138,7 @@ public sealed class PstSearchForm : Form
             if (texTo.Text == string.Empty && texSender.Text == string.Empty && texSubejct.Text == string.Empty && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false)
             {
                 MessageBox.Show(StringLookup.afw(-606353727), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                button3.Enabled = true;
             }
             else
             {
@@ -559,7 +560,11 @@ public sealed class PstSearchForm : Form
         if (e.Node!=treeView1.TopNode   )
         {
            
-            if (!path.Contains(e.Node.Name))
+            if (!e.Node.Checked)
+            {
+                path.Remove(e.Node.Name);
+            }
+            else if (!path.Contains(e.Node.Name))
             {
                 path.Add(e.Node.Name);
             }
@@ -761,7 +766,7 @@ public sealed class PstSearchForm : Form
                 {
                     hj.Add(SelectedItems[a]);
                 }
-                var d = new Savetodifffolder(hj);
+                var d = new ExportForm2(hj);
                 d.ShowDialog();
             }
         }

@@ -1,0 +1,81 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+partial class ImportForm
+{
+	private void InitializeComponent()
+	{
+		fileLabel = new Label();
+		fileTextBox = new TextBox();
+		browseButton = new Button();
+		progressBar = new ProgressBar();
+		statusLabel = new Label();
+		importButton = new Button();
+		cancelButton = new Button();
+		openFileDialog = new OpenFileDialog();
+		SuspendLayout();
+		fileLabel.AutoSize = true;
+		fileLabel.Location = new Point(12, 20);
+		fileLabel.Name = "fileLabel";
+		fileLabel.Size = new Size(90, 13);
+		fileLabel.TabIndex = 0;
+		fileLabel.Text = "Mail store file:";
+		fileTextBox.Location = new Point(110, 17);
+		fileTextBox.Name = "fileTextBox";
+		fileTextBox.Size = new Size(300, 20);
+		fileTextBox.TabIndex = 1;
+		browseButton.Location = new Point(418, 15);
+		browseButton.Name = "browseButton";
+		browseButton.Size = new Size(80, 24);
+		browseButton.TabIndex = 2;
+		browseButton.Text = "Browse...";
+		browseButton.UseVisualStyleBackColor = true;
+		browseButton.Click += new EventHandler(BrowseButton_Click);
+		progressBar.Location = new Point(15, 52);
+		progressBar.Name = "progressBar";
+		progressBar.Size = new Size(483, 16);
+		progressBar.TabIndex = 3;
+		statusLabel.Location = new Point(12, 74);
+		statusLabel.Name = "statusLabel";
+		statusLabel.Size = new Size(486, 16);
+		statusLabel.TabIndex = 4;
+		importButton.Location = new Point(332, 100);
+		importButton.Name = "importButton";
+		importButton.Size = new Size(80, 26);
+		importButton.TabIndex = 5;
+		importButton.Text = "Import";
+		importButton.UseVisualStyleBackColor = true;
+		importButton.Click += new EventHandler(ImportButton_Click);
+		cancelButton.DialogResult = DialogResult.Cancel;
+		cancelButton.Location = new Point(418, 100);
+		cancelButton.Name = "cancelButton";
+		cancelButton.Size = new Size(80, 26);
+		cancelButton.TabIndex = 6;
+		cancelButton.Text = "Cancel";
+		cancelButton.UseVisualStyleBackColor = true;
+		openFileDialog.Filter = "Outlook data files (*.ost;*.pst)|*.ost;*.pst";
+		base.AutoScaleDimensions = new SizeF(6f, 13f);
+		base.AutoScaleMode = AutoScaleMode.Font;
+		AcceptButton = importButton;
+		CancelButton = cancelButton;
+		ClientSize = new Size(512, 138);
+		Controls.Add(fileLabel);
+		Controls.Add(fileTextBox);
+		Controls.Add(browseButton);
+		Controls.Add(progressBar);
+		Controls.Add(statusLabel);
+		Controls.Add(importButton);
+		Controls.Add(cancelButton);
+		FormBorderStyle = FormBorderStyle.FixedDialog;
+		MaximizeBox = false;
+		MinimizeBox = false;
+		Name = "ImportForm";
+		ShowInTaskbar = false;
+		StartPosition = FormStartPosition.CenterParent;
+		Text = "Open Mail Store";
+		ResumeLayout(false);
+		PerformLayout();
+	}
+}

@@ -240,11 +240,13 @@ public sealed class ExportForm : Form
         {
             // An intermediate storage file is built from the ticked folders and then converted to
             // mbox. It stays in outputDirectory after the conversion.
-            PersonalStorage mboxSource = PersonalStorage.Create(this.outputDirectory + StringLookup.afw(-606351328) + DateTime.Now.ToLongTimeString().Replace(StringLookup.afw(-606351144), string.Empty).Replace(StringLookup.afw(-606345366), string.Empty) + StringLookup.afw(-606342451), Aspose.Email.Outlook.Pst.FileFormatVersion.Unicode);
-            this.CopyCheckedNodesToStorage(mboxSource, this.folderTree.Nodes[0]);
-            // The second constructor argument is false for the MboxrdStorageWriter.
-            MboxStorageWriter mboxWriter = new MboxrdStorageWriter(this.outputDirectory + StringLookup.afw(-606345366) + System.IO.Path.GetFileNameWithoutExtension(this.sourceFilePath) + StringLookup.afw(-606351304), false);
-            MailboxConverter.ConvertPersonalStorageToMbox(mboxSource, mboxWriter, null);
+            using (PersonalStorage mboxSource = PersonalStorage.Create(this.outputDirectory + StringLookup.afw(-606351328) + DateTime.Now.ToLongTimeString().Replace(StringLookup.afw(-606351144), string.Empty).Replace(StringLookup.afw(-606345366), string.Empty) + StringLookup.afw(-606342451), Aspose.Email.Outlook.Pst.FileFormatVersion.Unicode))
+            {
+                this.CopyCheckedNodesToStorage(mboxSource, this.folderTree.Nodes[0]);
+                // The second constructor argument is false for the MboxrdStorageWriter.
+                using (MboxStorageWriter mboxWriter = new MboxrdStorageWriter(this.outputDirectory + StringLookup.afw(-606345366) + System.IO.Path.GetFileNameWithoutExtension(this.sourceFilePath) + StringLookup.afw(-606351304), false))
+                    MailboxConverter.ConvertPersonalStorageToMbox(mboxSource, mboxWriter, null);
+            }
         }
         else
         {
@@ -306,10 +308,12 @@ public sealed class ExportForm : Form
                             this.storage.SplitInto((long)(this.splitSize * new decimal(1024) * new decimal(1024) * new decimal(1024)), this.outputDirectory + StringLookup.afw(-606345366));
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex) when (!(ex is ThreadAbortException))
                     {
+                        MessageBox.Show("The store could not be split: " + ex.Message, StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
-                    // Runs even when the split threw, so the bar always finishes full.
+                    // Runs even when the split threw, after the failure is shown, so the bar
+                    // always finishes full.
                     this.Invoke(new MethodInvoker(this.CompleteSplitProgress));
                 }
             }
@@ -375,18 +379,22 @@ public sealed class ExportForm : Form
                         this.Invoke(new MethodInvoker(this.ShowMboxExportStarting));
                         try
                         {
-                            // This is the all-folders path, but the intermediate storage is filled
-                            // only from ticked tree nodes.
-                            PersonalStorage mboxSource = PersonalStorage.Create(this.outputDirectory + StringLookup.afw(-606345366) + System.IO.Path.GetFileNameWithoutExtension(this.sourceFilePath) + DateTime.Now.ToLongTimeString().Replace(StringLookup.afw(-606351144), string.Empty).Replace(StringLookup.afw(-606345366), string.Empty) + StringLookup.afw(-606342451), Aspose.Email.Outlook.Pst.FileFormatVersion.Unicode);
-                            this.CopyCheckedNodesToStorage(mboxSource, this.folderTree.Nodes[0]);
-                            MboxStorageWriter mboxWriter = new MboxrdStorageWriter(this.outputDirectory + StringLookup.afw(-606345366) + System.IO.Path.GetFileNameWithoutExtension(this.sourceFilePath) + StringLookup.afw(-606351304), false);
-                            MailboxConverter.ConvertPersonalStorageToMbox(mboxSource, mboxWriter, null);
+                            // The intermediate storage is filled from every tree node under the
+                            // root, ticked or not, as the all-folders PST copy is.
+                            using (PersonalStorage mboxSource = PersonalStorage.Create(this.outputDirectory + StringLookup.afw(-606345366) + System.IO.Path.GetFileNameWithoutExtension(this.sourceFilePath) + DateTime.Now.ToLongTimeString().Replace(StringLookup.afw(-606351144), string.Empty).Replace(StringLookup.afw(-606345366), string.Empty) + StringLookup.afw(-606342451), Aspose.Email.Outlook.Pst.FileFormatVersion.Unicode))
+                            {
+                                foreach (TreeNode node in this.folderTree.Nodes[0].Nodes)
+                                    this.CopyNode(mboxSource, node, mboxSource.RootFolder);
+                                using (MboxStorageWriter mboxWriter = new MboxrdStorageWriter(this.outputDirectory + StringLookup.afw(-606345366) + System.IO.Path.GetFileNameWithoutExtension(this.sourceFilePath) + StringLookup.afw(-606351304), false))
+                                    MailboxConverter.ConvertPersonalStorageToMbox(mboxSource, mboxWriter, null);
+                            }
                             // The completion update is inside the try, so a failed conversion
                             // leaves the bar where it stopped.
                             this.Invoke(new MethodInvoker(this.CompleteMboxProgress));
                         }
-                        catch (Exception)
+                        catch (Exception ex) when (!(ex is ThreadAbortException))
                         {
+                            MessageBox.Show("The mbox file could not be written: " + ex.Message, StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                     }
                     else
@@ -838,14 +846,14 @@ public sealed class ExportForm : Form
     }
 
     /// <summary>
-    /// The cast throws for items that are not contacts, and callers catch that per item. Unlike the
-    /// other writers, this one does not call GetUniqueFilePath, so a contact with the same display
-    /// name overwrites the earlier file.
+    /// The cast throws for items that are not contacts, and callers catch that per item. Like the
+    /// other writers, this one calls GetUniqueFilePath, so a contact with the same display name
+    /// gets a numbered name.
     /// </summary>
     private void SaveContact(MapiMessage message, string path)
     {
         MapiContact mapiContact = (MapiContact)message.ToMapiMessageItem();
-        mapiContact.Save(path + this.ToFileNamePart(mapiContact.NameInfo.DisplayName) + StringLookup.afw(-606344683), Aspose.Email.Outlook.ContactSaveFormat.VCard);
+        mapiContact.Save(this.GetUniqueFilePath(path + this.ToFileNamePart(mapiContact.NameInfo.DisplayName) + StringLookup.afw(-606344683), StringLookup.afw(-606344683)), Aspose.Email.Outlook.ContactSaveFormat.VCard);
     }
 
     /// <summary>
@@ -965,8 +973,7 @@ public sealed class ExportForm : Form
                     }
                     else
                     {
-                        this.FindFolder(targetStorage.RootFolder);
-                        targetFolder = this.foundFolder;
+                        targetFolder = parentFolder.GetSubFolder(this.currentFolderName);
                     }
                 }
                 // foundFolder is repointed to the source folder with the same key before its
@@ -1047,8 +1054,7 @@ public sealed class ExportForm : Form
             }
             catch (Exception)
             {
-                this.FindFolder(targetStorage.RootFolder);
-                targetFolder = this.foundFolder;
+                targetFolder = parentFolder.GetSubFolder(this.currentFolderName);
             }
             this.FindFolder(this.storage.RootFolder);
             this.Invoke(new MethodInvoker(this.InitNodeProgress));
@@ -1103,8 +1109,7 @@ public sealed class ExportForm : Form
                 }
                 catch (Exception)
                 {
-                    this.FindFolder(targetStorage.RootFolder);
-                    targetFolder = this.foundFolder;
+                    targetFolder = parentFolder.GetSubFolder(this.currentFolderName);
                 }
                 this.FindFolder(this.storage.RootFolder);
                 this.Invoke(new MethodInvoker(this.InitTransferProgress));

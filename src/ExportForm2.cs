@@ -216,6 +216,8 @@ public sealed partial class ExportForm2 : Form
 									else
 									{
 										MessageBox.Show(StringLookup.afw(-606350560), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+										exportButton.Enabled = true;
+										return;
 									}
 								}
 							}

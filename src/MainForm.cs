@@ -425,7 +425,7 @@ public sealed partial class MainForm : global::System.Windows.Forms.Form
 			toValueLabel.Text = currentMessage.DisplayTo;
 			subjectValueLabel.Text = currentMessage.Subject;
 			dateLabel.Text = currentMessage.DeliveryTime.ToString();
-			messageBrowser.DocumentText = currentMessage.BodyHtml;
+			messageBrowser.DocumentText = MessageHtml.Sanitize(currentMessage.BodyHtml);
 			attachments.Clear();
 			attachmentListView.Items.Clear();
 			foreach (global::Aspose.Email.Outlook.MapiAttachment attachment in currentMessage.Attachments)

@@ -138,7 +138,7 @@ public sealed class MapiMessageViewer : Form
 					MapiNote note = (MapiNote)this.message.ToMapiMessageItem();
 					this.dateLabel.Text = note.CreationDate.ToLongDateString() + StringLookup.afw(-606343050) + note.CreationDate.ToLongTimeString();
 					this.subjectLabel.Text = StringLookup.afw(-606341723) + note.Subject;
-					this.noteBrowser.DocumentText = note.BodyHtml;
+					this.noteBrowser.DocumentText = MessageHtml.Sanitize(note.BodyHtml);
 					this.tabControl.SelectedTab = this.tabControl.TabPages[4];
 				}
 				else
@@ -178,7 +178,7 @@ public sealed class MapiMessageViewer : Form
 							this.ccLabel.Text = StringLookup.afw(-606344898) + this.message.DisplayCc;
 							this.bccLabel.Text = StringLookup.afw(-606344950) + this.message.DisplayBcc;
 							this.subjectLabel.Text = StringLookup.afw(-606341723) + this.message.Subject;
-							this.mailBrowser.DocumentText = this.message.BodyHtml;
+							this.mailBrowser.DocumentText = MessageHtml.Sanitize(this.message.BodyHtml);
 							this.headerPanel.Visible = true;
 							bool hasAttachmentFlag = this.message.Flags.HasFlag(MapiMessageFlags.MSGFLAG_HASATTACH);
 							if (hasAttachmentFlag)
@@ -214,7 +214,7 @@ public sealed class MapiMessageViewer : Form
 		this.ccLabel.Text = StringLookup.afw(-606344898) + this.message.DisplayCc;
 		this.bccLabel.Text = StringLookup.afw(-606344950) + this.message.DisplayBcc;
 		this.subjectLabel.Text = StringLookup.afw(-606341723) + this.message.Subject;
-		this.mailBrowser.DocumentText = this.message.BodyHtml;
+		this.mailBrowser.DocumentText = MessageHtml.Sanitize(this.message.BodyHtml);
 		this.LoadAttachments(this.message);
 	}
 
@@ -494,8 +494,9 @@ public sealed class MapiMessageViewer : Form
 					MessageBox.Show(StringLookup.afw(-606352689), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show("The attachments could not be saved: " + ex.Message, StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 	}

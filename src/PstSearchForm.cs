@@ -143,7 +143,6 @@ public sealed class PstSearchForm : Form
             else
             {
                 t.Start();
-                button3.Enabled = true;
               
             }
         }
@@ -232,9 +231,9 @@ public sealed class PstSearchForm : Form
         return lvi;
     }
     /// <summary>
-    /// Scans the folder whose display name equals tba, plus its direct subfolders. It does not go
-    /// any deeper. Exactly one filter radio is checked at a time, so exactly one branch applies to
-    /// each message.
+    /// Scans the folder whose display name equals tba, plus its direct subfolders that are not
+    /// ticked themselves. It does not go any deeper. Exactly one filter radio is checked at a
+    /// time, so exactly one branch applies to each message.
     /// </summary>
     void GetTreeNodeResults(FolderInfo fi, String tba)
     {
@@ -254,7 +253,7 @@ public sealed class PstSearchForm : Form
                 {
                     // The match is a case-insensitive substring test. An empty text box matches
                     // every message.
-                    if (m.DisplayTo.ToLower().Contains(texTo.Text.ToLower()))
+                    if ((m.DisplayTo ?? string.Empty).ToLower().Contains(texTo.Text.ToLower()))
                     {
                         this.Invoke(new MethodInvoker(() =>
                         {
@@ -268,7 +267,7 @@ public sealed class PstSearchForm : Form
                 {
                     // If the sender has no display name, the match falls back to the sender's
                     // email address.
-                    if ((m.SenderName != null ? m.SenderName.ToLower().Contains(texSender.Text.ToLower()) : m.SenderEmailAddress.ToLower().Contains(texSender.Text.ToLower())))
+                    if ((m.SenderName != null ? m.SenderName.ToLower().Contains(texSender.Text.ToLower()) : (m.SenderEmailAddress ?? string.Empty).ToLower().Contains(texSender.Text.ToLower())))
                     {
                         this.Invoke(new MethodInvoker(() =>
                         {
@@ -280,7 +279,7 @@ public sealed class PstSearchForm : Form
                 }
                 else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == true && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                 {
-                    if (m.Subject.ToLower().Contains(texSubejct.Text.ToLower()))
+                    if ((m.Subject ?? string.Empty).ToLower().Contains(texSubejct.Text.ToLower()))
                     {
                         this.Invoke(new MethodInvoker(() =>
                         {
@@ -344,16 +343,19 @@ public sealed class PstSearchForm : Form
                 }
             }
             // Subfolders are searched one level down only. Messages in grandchildren are not
-            // reached from here, only when those folders are ticked themselves.
+            // reached from here, only when those folders are ticked themselves. A ticked subfolder
+            // is left to its own entry in path, so its messages are listed once.
             if (subfold.HasSubFolders == true)
             {
                 foreach (FolderInfo fis in subfold.GetSubFolders())
                 {
+                    if (path.Contains(fis.DisplayName))
+                        continue;
                     foreach (MapiMessage m in fis.EnumerateMapiMessages())
                     {
                         if (radRecivierName.Checked == true && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                         {
-                            if (m.DisplayTo.ToLower().Contains(texTo.Text.ToLower()))
+                            if ((m.DisplayTo ?? string.Empty).ToLower().Contains(texTo.Text.ToLower()))
                             {
                                 this.Invoke(new MethodInvoker(() =>
                                 {
@@ -364,7 +366,7 @@ public sealed class PstSearchForm : Form
                         }
                         else if (radRecivierName.Checked == false && radSenderMatch.Checked == true && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                         {
-                            if ((m.SenderName != null ? m.SenderName.ToLower().Contains(texSender.Text.ToLower()) : m.SenderEmailAddress.ToLower().Contains(texSender.Text.ToLower())))
+                            if ((m.SenderName != null ? m.SenderName.ToLower().Contains(texSender.Text.ToLower()) : (m.SenderEmailAddress ?? string.Empty).ToLower().Contains(texSender.Text.ToLower())))
                             {
                                 this.Invoke(new MethodInvoker(() =>
                                 {
@@ -375,7 +377,7 @@ public sealed class PstSearchForm : Form
                         }
                         else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == true && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                         {
-                            if (m.Subject.ToLower().Contains(texSubejct.Text.ToLower()))
+                            if ((m.Subject ?? string.Empty).ToLower().Contains(texSubejct.Text.ToLower()))
                             {
                                 this.Invoke(new MethodInvoker(() =>
                                 {
@@ -496,6 +498,7 @@ public sealed class PstSearchForm : Form
         {
             t.Abort();
         }
+        button3.Enabled = true;
         if (SelectedItems.Count > 0)
         {
             MessageBox.Show(SelectedItems.Count+ StringLookup.afw(-606353803), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -532,6 +535,7 @@ public sealed class PstSearchForm : Form
         {
             t.Abort();
         }
+        button3.Enabled = true;
         foreach (TreeNode s in treeView1.Nodes)
         {
             s.Checked = false;
@@ -1358,7 +1362,8 @@ public sealed class PstSearchForm : Form
 
     private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
     {
-
+        // The export items act on the selected row, so the menu does not open without one.
+        e.Cancel = listView1.SelectedItems.Count == 0;
     }
 
     /// <summary>
@@ -1377,10 +1382,11 @@ public sealed class PstSearchForm : Form
     }
     /// <summary>
     /// Called through Invoke after a search ends normally, because Stop has no effect once the
-    /// worker is done.
+    /// worker is done. Search is enabled again for the next run.
     /// </summary>
     void DisableStopButton()
     {
         button2.Enabled = false;
+        button3.Enabled = true;
     }
 }

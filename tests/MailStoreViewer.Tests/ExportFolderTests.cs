@@ -17,13 +17,14 @@ public class ExportFolderTests
 {
 	private const string Sep = "-606345366";
 
-	private const string Pst = "-606348834", Msg = "-606349234", Eml = "-606349224", Items = "-606348691";
+	private const string Pst = "-606348834", Msg = "-606349234", Eml = "-606349224", Mbox = "-606348767", Items = "-606348691";
 
 	private const string Contacts = "-606348305", Calendars = "-606348531", AllFolders = "-606348844";
 
 	/// <summary>
 	/// Inbox holds 25 mails (over the demo cap) and a subfolder; Sent has two children; the
-	/// contacts and calendar folders are named with their markers.
+	/// contacts folder, holding two contacts of one name, and the calendar folder are named with
+	/// their markers.
 	/// </summary>
 	private static string WriteStore()
 	{
@@ -32,8 +33,13 @@ public class ExportFolderTests
 		return TestSupport.WriteStore(
 			TestSupport.Folder("Inbox", inbox.ToArray()),
 			TestSupport.Folder("Sent", TestSupport.Mail("Sent one"), TestSupport.Folder("Old", TestSupport.Mail("Old one")), TestSupport.Folder("Drafts", TestSupport.Mail("Draft one"))),
-			TestSupport.Folder("People-606339188", TestSupport.Mail("John", messageClass: "IPM.Contact", extra: TestSupport.Property("DisplayName", "John Smith") + TestSupport.Property("GivenName", "John"))),
+			TestSupport.Folder("People-606339188", Contact("john@one.example"), Contact("john@two.example")),
 			TestSupport.Folder("Diary-606339171", TestSupport.Mail("Meeting", messageClass: "IPM.Appointment", extra: TestSupport.Property("StartDate", "2024-06-01T09:00:00") + TestSupport.Property("EndDate", "2024-06-01T10:00:00"))));
+	}
+
+	private static string Contact(string address)
+	{
+		return TestSupport.Mail("John", messageClass: "IPM.Contact", extra: TestSupport.Property("DisplayName", "John Smith") + TestSupport.Property("GivenName", "John") + TestSupport.Property("EmailAddress", address));
 	}
 
 	private static ExportOptionsForm OpenScreen(out string destination)
@@ -62,11 +68,14 @@ public class ExportFolderTests
 		}
 	}
 
-	private static void RunExportForm(string path, string destination, string format, bool isDemo, bool split = false, decimal size = 1)
+	private static List<string> RunExportForm(string path, string destination, string format, bool isDemo, bool split = false, decimal size = 1)
 	{
 		MainForm main = TestSupport.OpenInMainWindow(path);
-		using (new DialogAnswerer(f => f is ExportForm))
+		using (DialogAnswerer answerer = new DialogAnswerer(f => f is ExportForm))
+		{
 			new ExportForm(TestSupport.Get<PersonalStorage>(main, "personalStorage"), TestSupport.Get<TreeView>(main, "folderTreeView"), path, "-606345358", destination, AllFolders, format, split, size, "-606347625", isDemo).ShowDialog();
+			return answerer.Seen;
+		}
 	}
 
 	/// <summary>What was written under one output path: the rest of each name that begins with it.</summary>
@@ -115,10 +124,26 @@ public class ExportFolderTests
 		Press(form, Contacts, false, destination);
 		Press(form, Calendars, false, destination);
 
+		// The second contact of one name takes the numbered name (the hidden pattern: NOTES.md).
 		string contact = root + "People-606339188" + Sep + "John Smith-606344683", appointment = root + "Diary-606339171" + Sep + "Meeting-606344647";
-		Assert.Equal(new[] { appointment, contact }, Directory.GetFiles(Path.GetDirectoryName(destination)).OrderBy(p => p, StringComparer.Ordinal));
+		string second = Path.Combine(Path.GetDirectoryName(destination), "-606350929");
+		Assert.Equal(new[] { second, appointment, contact }, Directory.GetFiles(Path.GetDirectoryName(destination)).OrderBy(p => p, StringComparer.Ordinal));
 		Assert.Contains("FN:John Smith", File.ReadAllLines(contact));
+		Assert.Equal(new[] { "EMAIL;TYPE=INTERNET:john@one.example", "EMAIL;TYPE=INTERNET:john@two.example" }, new[] { contact, second }.Select(p => File.ReadAllLines(p).Single(l => l.StartsWith("EMAIL"))));
 		Assert.Contains("SUMMARY:Meeting", File.ReadAllLines(appointment));
+	}
+
+	/// <summary>All folders as mbox takes every folder, ticked or not, each stopped at 20 in demo.</summary>
+	[Fact]
+	public void ExportButton_AllFoldersAsMbox_WritesEveryFolder()
+	{
+		ExportOptionsForm form = OpenScreen(out string destination);
+
+		Press(form, Mbox, false, destination);
+
+		string[] subjects = File.ReadAllLines(destination + Sep + "mailbox-606351304").Where(l => l.StartsWith("Subject: ")).ToArray();
+		Assert.Equal(20, subjects.Count(l => l.StartsWith("Subject: Mail ")));
+		Assert.Equal(new[] { "Subject: Draft one", "Subject: John", "Subject: John", "Subject: Meeting", "Subject: Old one", "Subject: Sent one" }, subjects.Where(l => !l.StartsWith("Subject: Mail ")).OrderBy(l => l, StringComparer.Ordinal));
 	}
 
 	[Fact]
@@ -178,6 +203,36 @@ public class ExportFolderTests
 		Assert.DoesNotContain("Projects", Names(demo + inbox));
 		Assert.Equal(25, Names(full + inbox).Count(n => n.StartsWith("Mail ")));
 		Assert.Contains("Projects" + Sep + "Plan-606342442", Names(full + inbox));
+	}
+
+	/// <summary>
+	/// Two folders of one name merge into one copied folder; the source store is left as it was.
+	/// </summary>
+	[Fact]
+	public void AllFoldersPst_FoldersOfOneName_MergeInTheCopyOnly()
+	{
+		string path = TestSupport.WriteStore(TestSupport.Folder("Archive", TestSupport.Mail("Old one")), TestSupport.Folder("Archive", TestSupport.Mail("Old two")));
+		string source = File.ReadAllText(path), destination = Path.Combine(TestSupport.NewDirectory(), "out");
+
+		RunExportForm(path, destination, Pst, true);
+
+		string copy = Directory.GetFiles(Path.GetDirectoryName(destination), "out" + Sep + "mailbox*-606342451").Single();
+		FolderInfo archive = PersonalStorage.FromFile(copy).RootFolder.GetSubFolder("Archive");
+		Assert.Equal(new[] { "Old one", "Old two" }, archive.GetContents().Select(m => m.Subject));
+		Assert.Equal(source, File.ReadAllText(path));
+	}
+
+	/// <summary>A split or mbox conversion that fails says so instead of closing as done.</summary>
+	[Fact]
+	public void AllFolders_FailedSplitOrMboxConversion_IsShown()
+	{
+		string path = WriteStore();
+
+		List<string> split = RunExportForm(path, Path.Combine(TestSupport.NewDirectory(), "out"), Pst, false, split: true, size: 0);
+		List<string> mbox = RunExportForm(path, Path.Combine(TestSupport.NewDirectory(), "missing", "out"), Mbox, true);
+
+		Assert.Contains(split, s => s.StartsWith("MessageBoxForm: The store could not be split: "));
+		Assert.Contains(mbox, s => s.StartsWith("MessageBoxForm: The mbox file could not be written: "));
 	}
 
 	[Fact]

@@ -163,8 +163,12 @@ public class ExportMessageTests
 	private static string[] RunSearch(PstSearchForm form, DialogAnswerer answerer)
 	{
 		int seen = answerer.Seen.Count;
+		Button search = TestSupport.Get<Button>(form, "button3");
 		TestSupport.Click(form, "button3");
+		// Search stays disabled while the worker runs, so a second click cannot start another.
+		Assert.False(search.Enabled);
 		TestSupport.PumpUntil(() => answerer.Seen.Count > seen && !TestSupport.Get<Button>(form, "button2").Enabled);
+		Assert.True(search.Enabled);
 		return TestSupport.Get<ListView>(form, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).OrderBy(s => s).ToArray();
 	}
 
@@ -202,13 +206,16 @@ public class ExportMessageTests
 		using (PstSearchForm form = OpenSearch(SearchStore()))
 		using (DialogAnswerer answerer = new DialogAnswerer())
 		{
+			TestSupport.Get<RadioButton>(form, "radSubjectMatch").Checked = true;
+			TestSupport.Get<TextBox>(form, "texSubejct").Text = "report";
+			// Every folder is ticked when the window opens; a ticked subfolder is listed once.
+			Assert.Equal(new[] { "Report one", "Report sent", "Report two" }, RunSearch(form, answerer));
+
 			TreeNode root = TestSupport.Get<TreeView>(form, "treeView1").Nodes[0];
 			root.Checked = false;
 			TreeNode inbox = root.Nodes["Inbox"];
 			inbox.Checked = true;
 			inbox.Nodes["Projects"].Checked = false;
-			TestSupport.Get<RadioButton>(form, "radSubjectMatch").Checked = true;
-			TestSupport.Get<TextBox>(form, "texSubejct").Text = "report";
 
 			Assert.Equal(new[] { "Report one" }, RunSearch(form, answerer));
 		}
@@ -253,6 +260,7 @@ public class ExportMessageTests
 			System.Threading.Thread.Sleep(300);
 			TestSupport.Click(form, "button2");
 			TestSupport.PumpUntil(() => !TestSupport.Get<System.Threading.Thread>(form, "t").IsAlive);
+			Assert.True(TestSupport.Get<Button>(form, "button3").Enabled);
 			Assert.Equal(new[] { "MessageBoxForm: -606353846" }, answerer.Seen);
 			Assert.Empty(list.Items);
 

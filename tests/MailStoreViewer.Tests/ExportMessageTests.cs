@@ -167,8 +167,9 @@ public class ExportMessageTests
 		TestSupport.Click(form, "button3");
 		// Search stays disabled while the worker runs, so a second click cannot start another.
 		Assert.False(search.Enabled);
-		TestSupport.PumpUntil(() => answerer.Seen.Count > seen && !TestSupport.Get<Button>(form, "button2").Enabled);
-		Assert.True(search.Enabled);
+		// A message box disables the form while it is open, so Search reads enabled only once the
+		// run has ended and re-enabled it.
+		TestSupport.PumpUntil(() => answerer.Seen.Count > seen && !TestSupport.Get<Button>(form, "button2").Enabled && search.Enabled);
 		return TestSupport.Get<ListView>(form, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).OrderBy(s => s).ToArray();
 	}
 

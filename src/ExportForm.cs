@@ -436,7 +436,7 @@ public sealed class ExportForm : Form
                                 this.Invoke(new MethodInvoker(this.ShowMhtmlExportComplete));
                             }
                             else
-                                this.storage.SaveAs(this.outputDirectory + StringLookup.afw(-606345366) + System.IO.Path.GetFileName(this.sourceFilePath).TrimEnd(new char[] { '.', 'o', 's', 't', 'S', 'T' }) + StringLookup.afw(-606342451), Aspose.Email.Outlook.Pst.FileFormat.Pst);
+                                this.storage.SaveAs(this.outputDirectory + StringLookup.afw(-606345366) + System.IO.Path.GetFileNameWithoutExtension(this.sourceFilePath) + StringLookup.afw(-606342451), Aspose.Email.Outlook.Pst.FileFormat.Pst);
                         }
                     }
                 }
@@ -1144,9 +1144,9 @@ public sealed class ExportForm : Form
     }
 
     /// <summary>
-    /// Walks the whole tree and exports each ticked folder with SaveFolderMessages, which already
-    /// includes its subfolders. A ticked child under a ticked parent is therefore exported a second
-    /// time, and GetUniqueFilePath gives those files numbered names.
+    /// Walks the tree and exports each ticked folder with SaveFolderMessages, which already
+    /// includes its subfolders. The walk goes on below unticked folders only, so a ticked child
+    /// under a ticked parent is exported once.
     /// </summary>
     private void ExportCheckedNodesToMsg(TreeNode parentNode, string targetDirectory)
     {
@@ -1164,7 +1164,7 @@ public sealed class ExportForm : Form
                 this.SaveFolderMessages(this.foundFolder, StringLookup.afw(-606349234), targetDirectory);
             }
             bool hasChildNodes = node.Nodes.Count > 0;
-            if (hasChildNodes)
+            if (hasChildNodes && !isChecked)
                 this.ExportCheckedNodesToMsg(node, targetDirectory);
         }
     }
@@ -1185,7 +1185,7 @@ public sealed class ExportForm : Form
                 this.SaveFolderMessages(this.foundFolder, StringLookup.afw(-606349224), targetDirectory);
             }
             bool hasChildNodes = node.Nodes.Count > 0;
-            if (hasChildNodes)
+            if (hasChildNodes && !isChecked)
                 this.ExportCheckedNodesToEml(node, targetDirectory);
         }
     }
@@ -1252,7 +1252,7 @@ public sealed class ExportForm : Form
                 this.SaveFolderMessages(this.foundFolder, StringLookup.afw(-606348881), targetDirectory);
             }
             bool hasChildNodes = node.Nodes.Count > 0;
-            if (hasChildNodes)
+            if (hasChildNodes && !isChecked)
                 this.ExportCheckedNodesToMhtml(node, targetDirectory);
         }
     }
@@ -1273,7 +1273,7 @@ public sealed class ExportForm : Form
                 this.SaveFolderItems(this.foundFolder, StringLookup.afw(-606348691), targetDirectory);
             }
             bool hasChildNodes = node.Nodes.Count > 0;
-            if (hasChildNodes)
+            if (hasChildNodes && !isChecked)
                 this.ExportCheckedNodeItems(node, targetDirectory);
         }
     }

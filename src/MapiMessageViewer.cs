@@ -164,7 +164,7 @@ public sealed class MapiMessageViewer : Form
 							MapiJournal journal = (MapiJournal)this.message.ToMapiMessageItem();
 							this.dateLabel.Text = journal.StartTime.ToLongDateString() + StringLookup.afw(-606343050) + journal.StartTime.ToLongTimeString();
 							this.subjectLabel.Text = StringLookup.afw(-606341723) + journal.Subject;
-							this.journalTypeLabel.Text = StringLookup.afw(-606353092) + journal;
+							this.journalTypeLabel.Text = StringLookup.afw(-606353092) + journal.Type;
 							this.journalStartLabel.Text = StringLookup.afw(-606353003) + journal.StartTime.ToLongDateString() + StringLookup.afw(-606343050) + journal.StartTime.ToLongTimeString();
 							this.journalEndLabel.Text = StringLookup.afw(-606353136) + journal.EndTime.ToLongDateString() + StringLookup.afw(-606343050) + journal.EndTime.ToLongTimeString();
 							this.journalDurationLabel.Text = StringLookup.afw(-606353121) + journal.Duration + StringLookup.afw(-606353039);

@@ -148,6 +148,7 @@ namespace Aspose.Email.Outlook
 	public sealed class MapiJournal : IMapiMessageItem
 	{
 		public string Subject { get; set; } = string.Empty;
+		public string Type { get; set; } = string.Empty;
 		public DateTime StartTime { get; set; }
 		public DateTime EndTime { get; set; }
 		public int Duration { get; set; }

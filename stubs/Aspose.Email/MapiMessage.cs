@@ -111,7 +111,7 @@ namespace Aspose.Email.Outlook
 			{
 				int duration;
 				int.TryParse(this.Property("Duration"), NumberStyles.Integer, CultureInfo.InvariantCulture, out duration);
-				return new MapiJournal { Subject = this.Subject, StartTime = this.DateProperty("StartTime"), EndTime = this.DateProperty("EndTime"), Duration = duration };
+				return new MapiJournal { Subject = this.Subject, Type = this.Property("Type"), StartTime = this.DateProperty("StartTime"), EndTime = this.DateProperty("EndTime"), Duration = duration };
 			}
 			return this;
 		}

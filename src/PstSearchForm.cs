@@ -491,7 +491,7 @@ public sealed class PstSearchForm : Form
     /// Handler for the Stop button. Aborting the worker also skips the result message in RunSearch,
     /// so this handler shows the count itself.
     /// </summary>
-    private void thread_alive(object sender, EventArgs e)
+    private void stop(object sender, EventArgs e)
     {
         pictnum.Visible = false;
         if (t != null)
@@ -508,12 +508,12 @@ public sealed class PstSearchForm : Form
             MessageBox.Show(StringLookup.afw(-606353846), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
-    private void Reset_MouseEnter(object sender, EventArgs e)
+    private void Stop_MouseEnter(object sender, EventArgs e)
     {
         button2.BackColor = Color.FromArgb(67, 130, 197);
         button2.ForeColor = Color.White;
     }
-    private void Reset_MouseLeave(object sender, EventArgs e)
+    private void Stop_MouseLeave(object sender, EventArgs e)
     {
         button2.BackColor = Color.White;
         button2.ForeColor = Color.FromArgb(67, 130, 197);
@@ -578,27 +578,27 @@ public sealed class PstSearchForm : Form
             n.Checked = e.Node.Checked;
         }
     }
-    private void Reciviername_CheckedChanged(object sender, EventArgs e)
+    private void radRecivierName_CheckedChanged(object sender, EventArgs e)
     {
         texTo.Enabled = radRecivierName.Checked;
     }
-    private void texSender_CheckedChanged(object sender, EventArgs e)
+    private void radSenderMatch_CheckedChanged(object sender, EventArgs e)
     {
         texSender.Enabled = radSenderMatch.Checked;
     }
-    private void textSubject_CheckedChanged(object sender, EventArgs e)
+    private void radSubjectMatch_CheckedChanged(object sender, EventArgs e)
     {
         texSubejct.Enabled = radSubjectMatch.Checked;
     }
-    private void Bold_CheckedChanged(object sender, EventArgs e)
+    private void radCreationTimeOlder_CheckedChanged(object sender, EventArgs e)
     {
         dateTimePicker4.Enabled = radCreationTimeOlder.Checked;
     }
-    private void Italic_CheckedChanged(object sender, EventArgs e)
+    private void radCreationTimeNewer_CheckedChanged(object sender, EventArgs e)
     {
         dateTimePicker3.Enabled = radCreationTimeNewer.Checked;
     }
-    private void Temp_CheckedChanged(object sender, EventArgs e)
+    private void radReceiverMatch_CheckedChanged(object sender, EventArgs e)
     {
         dateTimePicker2.Enabled = radReceiverMatch.Checked;
     }
@@ -606,7 +606,7 @@ public sealed class PstSearchForm : Form
     /// Bound to the MSG menu item. It saves the MapiMessage itself. Like every export handler, it
     /// uses the single selected row, because MultiSelect is off.
     /// </summary>
-    private void toEML(object sender, EventArgs e)
+    private void tomsg(object sender, EventArgs e)
     {
         // Exports need a full licence. With no licence or a demo licence, only the reminder dialog
         // is shown.
@@ -627,7 +627,7 @@ public sealed class PstSearchForm : Form
         }
         }
     }
-    private void tomsg(object sender, EventArgs e)
+    private void toeml(object sender, EventArgs e)
     {
         if (licenseData.MyLicense == null || licenseData.MyLicense.IsDemo)
         {
@@ -790,7 +790,7 @@ public sealed class PstSearchForm : Form
             s.Checked = chShow.Checked;
         }
     }
-    private void Search_MouseDownSplit(object sender, SplitterEventArgs e)
+    private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
     {
 
     }
@@ -810,11 +810,11 @@ public sealed class PstSearchForm : Form
     {
 
     }
-    private void treeView1_MouseUp(object sender, TreeViewEventArgs e)
+    private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
     {
 
     }
-    private void numImage_MouseEnter(object sender, EventArgs e)
+    private void pictnum_Click(object sender, EventArgs e)
     {
 
     }
@@ -904,7 +904,7 @@ public sealed class PstSearchForm : Form
         this.splitContainer1.Size = new System.Drawing.Size(787, 552);
         this.splitContainer1.SplitterDistance = 243;
         this.splitContainer1.TabIndex = 0;
-        this.splitContainer1.SplitterMoved += new System.Windows.Forms.SplitterEventHandler(this.Search_MouseDownSplit);
+        this.splitContainer1.SplitterMoved += new System.Windows.Forms.SplitterEventHandler(this.splitContainer1_SplitterMoved);
         // 
         // treeView1
         // 
@@ -921,7 +921,7 @@ public sealed class PstSearchForm : Form
         this.treeView1.Size = new System.Drawing.Size(243, 552);
         this.treeView1.TabIndex = 0;
         this.treeView1.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_check);
-        this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_MouseUp);
+        this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
         // 
         // imageList2
         // 
@@ -950,7 +950,7 @@ public sealed class PstSearchForm : Form
         this.pictnum.TabIndex = 34;
         this.pictnum.TabStop = false;
         this.pictnum.Visible = false;
-        this.pictnum.Click += new System.EventHandler(this.numImage_MouseEnter);
+        this.pictnum.Click += new System.EventHandler(this.pictnum_Click);
         // 
         // button5
         // 
@@ -1001,7 +1001,7 @@ public sealed class PstSearchForm : Form
         this.radSubjectMatch.TabIndex = 17;
         this.radSubjectMatch.Text = StringLookup.afw(-606339237);
         this.radSubjectMatch.UseVisualStyleBackColor = true;
-        this.radSubjectMatch.CheckedChanged += new System.EventHandler(this.textSubject_CheckedChanged);
+        this.radSubjectMatch.CheckedChanged += new System.EventHandler(this.radSubjectMatch_CheckedChanged);
         // 
         // texTo
         // 
@@ -1041,7 +1041,7 @@ public sealed class PstSearchForm : Form
         this.radCreationTimeOlder.TabIndex = 17;
         this.radCreationTimeOlder.Text = StringLookup.afw(-606353540);
         this.radCreationTimeOlder.UseVisualStyleBackColor = true;
-        this.radCreationTimeOlder.CheckedChanged += new System.EventHandler(this.Bold_CheckedChanged);
+        this.radCreationTimeOlder.CheckedChanged += new System.EventHandler(this.radCreationTimeOlder_CheckedChanged);
         // 
         // radReceiverMatch
         // 
@@ -1052,7 +1052,7 @@ public sealed class PstSearchForm : Form
         this.radReceiverMatch.TabIndex = 15;
         this.radReceiverMatch.Text = StringLookup.afw(-606357339);
         this.radReceiverMatch.UseVisualStyleBackColor = true;
-        this.radReceiverMatch.CheckedChanged += new System.EventHandler(this.Temp_CheckedChanged);
+        this.radReceiverMatch.CheckedChanged += new System.EventHandler(this.radReceiverMatch_CheckedChanged);
         // 
         // dateTimePicker2
         // 
@@ -1088,7 +1088,7 @@ public sealed class PstSearchForm : Form
         this.radRecivierName.TabStop = true;
         this.radRecivierName.Text = StringLookup.afw(-606343106);
         this.radRecivierName.UseVisualStyleBackColor = true;
-        this.radRecivierName.CheckedChanged += new System.EventHandler(this.Reciviername_CheckedChanged);
+        this.radRecivierName.CheckedChanged += new System.EventHandler(this.radRecivierName_CheckedChanged);
         // 
         // radCreationTimeNewer
         // 
@@ -1099,7 +1099,7 @@ public sealed class PstSearchForm : Form
         this.radCreationTimeNewer.TabIndex = 15;
         this.radCreationTimeNewer.Text = StringLookup.afw(-606357309);
         this.radCreationTimeNewer.UseVisualStyleBackColor = true;
-        this.radCreationTimeNewer.CheckedChanged += new System.EventHandler(this.Italic_CheckedChanged);
+        this.radCreationTimeNewer.CheckedChanged += new System.EventHandler(this.radCreationTimeNewer_CheckedChanged);
         // 
         // dateTimePicker3
         // 
@@ -1123,7 +1123,7 @@ public sealed class PstSearchForm : Form
         this.button2.TabIndex = 12;
         this.button2.Text = StringLookup.afw(-606357443);
         this.button2.UseVisualStyleBackColor = false;
-        this.button2.Click += new System.EventHandler(this.thread_alive);
+        this.button2.Click += new System.EventHandler(this.stop);
         // 
         // radSenderMatch
         // 
@@ -1134,7 +1134,7 @@ public sealed class PstSearchForm : Form
         this.radSenderMatch.TabIndex = 15;
         this.radSenderMatch.Text = StringLookup.afw(-606343115);
         this.radSenderMatch.UseVisualStyleBackColor = true;
-        this.radSenderMatch.CheckedChanged += new System.EventHandler(this.texSender_CheckedChanged);
+        this.radSenderMatch.CheckedChanged += new System.EventHandler(this.radSenderMatch_CheckedChanged);
         // 
         // button1
         // 
@@ -1255,7 +1255,7 @@ public sealed class PstSearchForm : Form
         this.toExtractMSGToolStripMenuItem.Name = StringLookup.afw(-606346879);
         this.toExtractMSGToolStripMenuItem.Size = new System.Drawing.Size(177, 42);
         this.toExtractMSGToolStripMenuItem.Text = StringLookup.afw(-606346784);
-        this.toExtractMSGToolStripMenuItem.Click += new System.EventHandler(this.toEML);
+        this.toExtractMSGToolStripMenuItem.Click += new System.EventHandler(this.tomsg);
         // 
         // toExtractEMLToolStripMenuItem
         // 
@@ -1264,7 +1264,7 @@ public sealed class PstSearchForm : Form
         this.toExtractEMLToolStripMenuItem.Name = StringLookup.afw(-606346766);
         this.toExtractEMLToolStripMenuItem.Size = new System.Drawing.Size(177, 42);
         this.toExtractEMLToolStripMenuItem.Text = StringLookup.afw(-606346795);
-        this.toExtractEMLToolStripMenuItem.Click += new System.EventHandler(this.tomsg);
+        this.toExtractEMLToolStripMenuItem.Click += new System.EventHandler(this.toeml);
         // 
         // toExtractRTFToolStripMenuItem
         // 

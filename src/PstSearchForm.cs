@@ -58,7 +58,7 @@ public sealed class PstSearchForm : Form
     private ColumnHeader columnHeader5;
     private RadioButton radCreationTimeOlder;
     private RadioButton radCreationTimeNewer;
-    private RadioButton radCreationTimeMatch;
+    private RadioButton radHasAttachment;
     private ContextMenuStrip contextMenuStrip1;
     private ToolStripMenuItem toExtractMSGToolStripMenuItem;
     private ToolStripMenuItem toExtractEMLToolStripMenuItem;
@@ -66,7 +66,7 @@ public sealed class PstSearchForm : Form
     private ToolStripMenuItem toExtractHTMLToolStripMenuItem;
     private ToolStripMenuItem toExtractMHTMLToolStripMenuItem;
     private SaveFileDialog saveFileDialog1;
-    private RadioButton radReceiverMatch;
+    private RadioButton radCreationDateMatch;
     private RadioButton radSenderMatch;
     private RadioButton radSubjectMatch;
     private RadioButton radRecivierName;
@@ -135,7 +135,7 @@ public sealed class PstSearchForm : Form
             // Refuses to search when every text box is empty and no date or attachment option is
             // picked. Choosing any date or attachment radio is enough to pass, even with empty
             // text.
-            if (texTo.Text == string.Empty && texSender.Text == string.Empty && texSubejct.Text == string.Empty && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false)
+            if (texTo.Text == string.Empty && texSender.Text == string.Empty && texSubejct.Text == string.Empty && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false)
             {
                 MessageBox.Show(StringLookup.afw(-606353727), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 button3.Enabled = true;
@@ -249,7 +249,7 @@ public sealed class PstSearchForm : Form
         {
             foreach (MapiMessage m in subfold.EnumerateMapiMessages())
             {
-                if (radRecivierName.Checked == true && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                if (radRecivierName.Checked == true && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                 {
                     // The match is a case-insensitive substring test. An empty text box matches
                     // every message.
@@ -263,7 +263,7 @@ public sealed class PstSearchForm : Form
                         }));
                     }
                 }
-                else if (radRecivierName.Checked == false && radSenderMatch.Checked == true && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                else if (radRecivierName.Checked == false && radSenderMatch.Checked == true && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                 {
                     // If the sender has no display name, the match falls back to the sender's
                     // email address.
@@ -277,7 +277,7 @@ public sealed class PstSearchForm : Form
                         }));
                     }
                 }
-                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == true && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == true && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                 {
                     if ((m.Subject ?? string.Empty).ToLower().Contains(texSubejct.Text.ToLower()))
                     {
@@ -289,7 +289,7 @@ public sealed class PstSearchForm : Form
                         }));
                     }
                 }
-                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == true && radCreationTimeNewer.Checked == false)
+                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == true && radCreationTimeNewer.Checked == false)
                 {
                     // The comparison is strict, so a message delivered exactly at the picker's
                     // value is not included. The same applies to the "newer" test.
@@ -304,7 +304,7 @@ public sealed class PstSearchForm : Form
                     }
                 }
 
-                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == true)
+                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == true)
                 {
                     if (m.DeliveryTime > dateTimePicker3.Value)
                     {
@@ -316,7 +316,7 @@ public sealed class PstSearchForm : Form
                     }
                 }
 
-                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == true && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == true && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                 {
                     // Only the calendar day is compared, because both sides are formatted with the
                     // same long-date pattern and the time of day is dropped.
@@ -329,7 +329,7 @@ public sealed class PstSearchForm : Form
                         }));
                     }
                 }
-                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == true && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == true && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                 {
                     if (m.Flags.HasFlag(MapiMessageFlags.MSGFLAG_HASATTACH))
                     {
@@ -353,7 +353,7 @@ public sealed class PstSearchForm : Form
                         continue;
                     foreach (MapiMessage m in fis.EnumerateMapiMessages())
                     {
-                        if (radRecivierName.Checked == true && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                        if (radRecivierName.Checked == true && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                         {
                             if ((m.DisplayTo ?? string.Empty).ToLower().Contains(texTo.Text.ToLower()))
                             {
@@ -364,7 +364,7 @@ public sealed class PstSearchForm : Form
                                 }));
                             }
                         }
-                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == true && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == true && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                         {
                             if ((m.SenderName != null ? m.SenderName.ToLower().Contains(texSender.Text.ToLower()) : (m.SenderEmailAddress ?? string.Empty).ToLower().Contains(texSender.Text.ToLower())))
                             {
@@ -375,7 +375,7 @@ public sealed class PstSearchForm : Form
                                 }));
                             }
                         }
-                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == true && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == true && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                         {
                             if ((m.Subject ?? string.Empty).ToLower().Contains(texSubejct.Text.ToLower()))
                             {
@@ -386,7 +386,7 @@ public sealed class PstSearchForm : Form
                                 }));
                             }
                         }
-                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == true && radCreationTimeNewer.Checked == false)
+                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == true && radCreationTimeNewer.Checked == false)
                         {
                             if (m.DeliveryTime < dateTimePicker4.Value)
                             {
@@ -396,7 +396,7 @@ public sealed class PstSearchForm : Form
                                 }));
                             }
                         }
-                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == true)
+                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == true)
                         {
                             if (m.DeliveryTime > dateTimePicker3.Value)
                             {
@@ -407,7 +407,7 @@ public sealed class PstSearchForm : Form
                                 }));
                             }
                         }
-                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == true && radCreationTimeMatch.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == true && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                         {
                             if (m.DeliveryTime.ToLongDateString() == dateTimePicker2.Value.ToLongDateString())
                             {
@@ -418,7 +418,7 @@ public sealed class PstSearchForm : Form
                                 }));
                             }
                         }
-                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radReceiverMatch.Checked == false && radCreationTimeMatch.Checked == true && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
+                        else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == true && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                         {
                             if (m.Flags.HasFlag(MapiMessageFlags.MSGFLAG_HASATTACH))
                             {
@@ -598,9 +598,9 @@ public sealed class PstSearchForm : Form
     {
         dateTimePicker3.Enabled = radCreationTimeNewer.Checked;
     }
-    private void radReceiverMatch_CheckedChanged(object sender, EventArgs e)
+    private void radCreationDateMatch_CheckedChanged(object sender, EventArgs e)
     {
-        dateTimePicker2.Enabled = radReceiverMatch.Checked;
+        dateTimePicker2.Enabled = radCreationDateMatch.Checked;
     }
     /// <summary>
     /// Bound to the MSG menu item. It saves the MapiMessage itself. Like every export handler, it
@@ -846,7 +846,7 @@ public sealed class PstSearchForm : Form
         this.texSender = new System.Windows.Forms.TextBox();
         this.texSubejct = new System.Windows.Forms.TextBox();
         this.radCreationTimeOlder = new System.Windows.Forms.RadioButton();
-        this.radReceiverMatch = new System.Windows.Forms.RadioButton();
+        this.radCreationDateMatch = new System.Windows.Forms.RadioButton();
         this.dateTimePicker2 = new System.Windows.Forms.DateTimePicker();
         this.button3 = new System.Windows.Forms.Button();
         this.radRecivierName = new System.Windows.Forms.RadioButton();
@@ -856,7 +856,7 @@ public sealed class PstSearchForm : Form
         this.radSenderMatch = new System.Windows.Forms.RadioButton();
         this.button1 = new System.Windows.Forms.Button();
         this.dateTimePicker4 = new System.Windows.Forms.DateTimePicker();
-        this.radCreationTimeMatch = new System.Windows.Forms.RadioButton();
+        this.radHasAttachment = new System.Windows.Forms.RadioButton();
         this.button4 = new System.Windows.Forms.Button();
         this.listView1 = new System.Windows.Forms.ListView();
         this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
@@ -973,7 +973,7 @@ public sealed class PstSearchForm : Form
         this.groupBox2.Controls.Add(this.texSender);
         this.groupBox2.Controls.Add(this.texSubejct);
         this.groupBox2.Controls.Add(this.radCreationTimeOlder);
-        this.groupBox2.Controls.Add(this.radReceiverMatch);
+        this.groupBox2.Controls.Add(this.radCreationDateMatch);
         this.groupBox2.Controls.Add(this.dateTimePicker2);
         this.groupBox2.Controls.Add(this.button3);
         this.groupBox2.Controls.Add(this.radRecivierName);
@@ -983,7 +983,7 @@ public sealed class PstSearchForm : Form
         this.groupBox2.Controls.Add(this.radSenderMatch);
         this.groupBox2.Controls.Add(this.button1);
         this.groupBox2.Controls.Add(this.dateTimePicker4);
-        this.groupBox2.Controls.Add(this.radCreationTimeMatch);
+        this.groupBox2.Controls.Add(this.radHasAttachment);
         this.groupBox2.Location = new System.Drawing.Point(8, 11);
         this.groupBox2.Name = StringLookup.afw(-606353448);
         this.groupBox2.Size = new System.Drawing.Size(519, 308);
@@ -1043,16 +1043,16 @@ public sealed class PstSearchForm : Form
         this.radCreationTimeOlder.UseVisualStyleBackColor = true;
         this.radCreationTimeOlder.CheckedChanged += new System.EventHandler(this.radCreationTimeOlder_CheckedChanged);
         // 
-        // radReceiverMatch
+        // radCreationDateMatch
         // 
-        this.radReceiverMatch.AutoSize = true;
-        this.radReceiverMatch.Location = new System.Drawing.Point(13, 200);
-        this.radReceiverMatch.Name = StringLookup.afw(-606353582);
-        this.radReceiverMatch.Size = new System.Drawing.Size(88, 17);
-        this.radReceiverMatch.TabIndex = 15;
-        this.radReceiverMatch.Text = StringLookup.afw(-606357339);
-        this.radReceiverMatch.UseVisualStyleBackColor = true;
-        this.radReceiverMatch.CheckedChanged += new System.EventHandler(this.radReceiverMatch_CheckedChanged);
+        this.radCreationDateMatch.AutoSize = true;
+        this.radCreationDateMatch.Location = new System.Drawing.Point(13, 200);
+        this.radCreationDateMatch.Name = StringLookup.afw(-606353582);
+        this.radCreationDateMatch.Size = new System.Drawing.Size(88, 17);
+        this.radCreationDateMatch.TabIndex = 15;
+        this.radCreationDateMatch.Text = StringLookup.afw(-606357339);
+        this.radCreationDateMatch.UseVisualStyleBackColor = true;
+        this.radCreationDateMatch.CheckedChanged += new System.EventHandler(this.radCreationDateMatch_CheckedChanged);
         // 
         // dateTimePicker2
         // 
@@ -1159,16 +1159,16 @@ public sealed class PstSearchForm : Form
         this.dateTimePicker4.TabIndex = 14;
         this.dateTimePicker4.ValueChanged += new System.EventHandler(this.dateTimePicker4_ValueChanged);
         // 
-        // radCreationTimeMatch
+        // radHasAttachment
         // 
-        this.radCreationTimeMatch.AutoSize = true;
-        this.radCreationTimeMatch.Location = new System.Drawing.Point(13, 277);
-        this.radCreationTimeMatch.Name = StringLookup.afw(-606357416);
-        this.radCreationTimeMatch.Size = new System.Drawing.Size(106, 17);
-        this.radCreationTimeMatch.TabIndex = 15;
-        this.radCreationTimeMatch.Text = StringLookup.afw(-606357073);
-        this.radCreationTimeMatch.UseVisualStyleBackColor = true;
-        this.radCreationTimeMatch.CheckedChanged += new System.EventHandler(this.radCreationTimeMatch_CheckedChanged);
+        this.radHasAttachment.AutoSize = true;
+        this.radHasAttachment.Location = new System.Drawing.Point(13, 277);
+        this.radHasAttachment.Name = StringLookup.afw(-606357416);
+        this.radHasAttachment.Size = new System.Drawing.Size(106, 17);
+        this.radHasAttachment.TabIndex = 15;
+        this.radHasAttachment.Text = StringLookup.afw(-606357073);
+        this.radHasAttachment.UseVisualStyleBackColor = true;
+        this.radHasAttachment.CheckedChanged += new System.EventHandler(this.radHasAttachment_CheckedChanged);
         // 
         // button4
         // 
@@ -1355,7 +1355,7 @@ public sealed class PstSearchForm : Form
 
     }
 
-    private void radCreationTimeMatch_CheckedChanged(object sender, EventArgs e)
+    private void radHasAttachment_CheckedChanged(object sender, EventArgs e)
     {
 
     }

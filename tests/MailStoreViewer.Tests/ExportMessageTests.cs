@@ -179,8 +179,8 @@ public class ExportMessageTests
 	[InlineData("radSubjectMatch", "texSubejct", "budg", "Budget")]
 	[InlineData("radCreationTimeOlder", "dateTimePicker4", "2024-06-01", "Budget")]
 	[InlineData("radCreationTimeNewer", "dateTimePicker3", "2024-07-01", "Review")]
-	[InlineData("radReceiverMatch", "dateTimePicker2", "2024-06-15", "Holiday")]
-	[InlineData("radCreationTimeMatch", null, null, "Budget")]
+	[InlineData("radCreationDateMatch", "dateTimePicker2", "2024-06-15", "Holiday")]
+	[InlineData("radHasAttachment", null, null, "Budget")]
 	[InlineData("radSubjectMatch", "texSubejct", "no such subject", null)]
 	public void SearchFindsTheMessagesMatchingEachCriterion(string radio, string input, string value, string expected)
 	{

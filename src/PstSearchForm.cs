@@ -43,12 +43,12 @@ public sealed class PstSearchForm : Form
     private ListView listView1;
     private ColumnHeader columnHeader1;
     private ColumnHeader columnHeader2;
-    private DateTimePicker dateTimePicker2;
-    private DateTimePicker dateTimePicker3;
-    private DateTimePicker dateTimePicker4;
-    private Button button1;
-    private Button button2;
-    private Button button3;
+    private DateTimePicker creationDatePicker;
+    private DateTimePicker creationTimeNewerPicker;
+    private DateTimePicker creationTimeOlderPicker;
+    private Button resetButton;
+    private Button stopButton;
+    private Button searchButton;
     private TextBox texSubejct;
     private TextBox texSender;
     private TextBox texTo;
@@ -71,8 +71,8 @@ public sealed class PstSearchForm : Form
     private RadioButton radSubjectMatch;
     private RadioButton radRecivierName;
     private GroupBox groupBox2;
-    private Button button5;
-    private Button button4;
+    private Button cancelButton;
+    private Button exportButton;
     private PictureBox pictnum;
     private ImageList imageList2;
     private CheckBox chShow;
@@ -127,18 +127,18 @@ public sealed class PstSearchForm : Form
     /// </summary>
     void Search(object s,EventArgs e)
     {
-        button3.Enabled = false;
+        searchButton.Enabled = false;
         t = new Thread(new ThreadStart( RunSearch));
         if (chang == true)
         {
-            button2.Enabled = true;
+            stopButton.Enabled = true;
             // Refuses to search when every text box is empty and no date or attachment option is
             // picked. Choosing any date or attachment radio is enough to pass, even with empty
             // text.
             if (texTo.Text == string.Empty && texSender.Text == string.Empty && texSubejct.Text == string.Empty && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false)
             {
                 MessageBox.Show(StringLookup.afw(-606353727), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                button3.Enabled = true;
+                searchButton.Enabled = true;
             }
             else
             {
@@ -149,7 +149,7 @@ public sealed class PstSearchForm : Form
         else
         {
             MessageBox.Show(StringLookup.afw(-606353882), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            button3.Enabled = true;
+            searchButton.Enabled = true;
         }
     }
     /// <summary>
@@ -293,7 +293,7 @@ public sealed class PstSearchForm : Form
                 {
                     // The comparison is strict, so a message delivered exactly at the picker's
                     // value is not included. The same applies to the "newer" test.
-                    if (m.DeliveryTime < dateTimePicker4.Value)
+                    if (m.DeliveryTime < creationTimeOlderPicker.Value)
                     {
                         this.Invoke(new MethodInvoker(() =>
                         {
@@ -306,7 +306,7 @@ public sealed class PstSearchForm : Form
 
                 else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == true)
                 {
-                    if (m.DeliveryTime > dateTimePicker3.Value)
+                    if (m.DeliveryTime > creationTimeNewerPicker.Value)
                     {
                         this.Invoke(new MethodInvoker(() =>
                         {
@@ -320,7 +320,7 @@ public sealed class PstSearchForm : Form
                 {
                     // Only the calendar day is compared, because both sides are formatted with the
                     // same long-date pattern and the time of day is dropped.
-                    if (m.DeliveryTime.ToLongDateString() == dateTimePicker2.Value.ToLongDateString())
+                    if (m.DeliveryTime.ToLongDateString() == creationDatePicker.Value.ToLongDateString())
                     {
                         this.Invoke(new MethodInvoker(() =>
                         {
@@ -388,7 +388,7 @@ public sealed class PstSearchForm : Form
                         }
                         else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == true && radCreationTimeNewer.Checked == false)
                         {
-                            if (m.DeliveryTime < dateTimePicker4.Value)
+                            if (m.DeliveryTime < creationTimeOlderPicker.Value)
                             {
                                 this.Invoke(new MethodInvoker(() =>
                                 {
@@ -398,7 +398,7 @@ public sealed class PstSearchForm : Form
                         }
                         else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == true)
                         {
-                            if (m.DeliveryTime > dateTimePicker3.Value)
+                            if (m.DeliveryTime > creationTimeNewerPicker.Value)
                             {
                                 this.Invoke(new MethodInvoker(() =>
                                 {
@@ -409,7 +409,7 @@ public sealed class PstSearchForm : Form
                         }
                         else if (radRecivierName.Checked == false && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == true && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                         {
-                            if (m.DeliveryTime.ToLongDateString() == dateTimePicker2.Value.ToLongDateString())
+                            if (m.DeliveryTime.ToLongDateString() == creationDatePicker.Value.ToLongDateString())
                             {
                                 this.Invoke(new MethodInvoker(() =>
                                 {
@@ -479,13 +479,13 @@ public sealed class PstSearchForm : Form
     }
     private void Search_MouseEnter(object sender, EventArgs e)
     {
-        button3.BackColor = Color.FromArgb(67, 130, 197);
-        button3.ForeColor = Color.White;
+        searchButton.BackColor = Color.FromArgb(67, 130, 197);
+        searchButton.ForeColor = Color.White;
     }
     private void Search_MouseLeave(object sender, EventArgs e)
     {
-        button3.BackColor = Color.White;
-        button3.ForeColor = Color.FromArgb(67, 130, 197);
+        searchButton.BackColor = Color.White;
+        searchButton.ForeColor = Color.FromArgb(67, 130, 197);
     }
     /// <summary>
     /// Handler for the Stop button. Aborting the worker also skips the result message in RunSearch,
@@ -498,7 +498,7 @@ public sealed class PstSearchForm : Form
         {
             t.Abort();
         }
-        button3.Enabled = true;
+        searchButton.Enabled = true;
         if (SelectedItems.Count > 0)
         {
             MessageBox.Show(SelectedItems.Count+ StringLookup.afw(-606353803), StringLookup.afw(-606340093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -510,13 +510,13 @@ public sealed class PstSearchForm : Form
     }
     private void Stop_MouseEnter(object sender, EventArgs e)
     {
-        button2.BackColor = Color.FromArgb(67, 130, 197);
-        button2.ForeColor = Color.White;
+        stopButton.BackColor = Color.FromArgb(67, 130, 197);
+        stopButton.ForeColor = Color.White;
     }
     private void Stop_MouseLeave(object sender, EventArgs e)
     {
-        button2.BackColor = Color.White;
-        button2.ForeColor = Color.FromArgb(67, 130, 197);
+        stopButton.BackColor = Color.White;
+        stopButton.ForeColor = Color.FromArgb(67, 130, 197);
     }
     /// <summary>
     /// Clears the inputs and the list, and aborts any running search. Only top-level nodes are
@@ -527,30 +527,30 @@ public sealed class PstSearchForm : Form
         texSubejct.Text = string.Empty;
         texSender.Text = string.Empty;
         texTo.Text = string.Empty;
-        dateTimePicker4.ResetText();
-        dateTimePicker3.ResetText();
-        dateTimePicker2.ResetText();
+        creationTimeOlderPicker.ResetText();
+        creationTimeNewerPicker.ResetText();
+        creationDatePicker.ResetText();
         listView1.Items.Clear();
         if (t != null)
         {
             t.Abort();
         }
-        button3.Enabled = true;
+        searchButton.Enabled = true;
         foreach (TreeNode s in treeView1.Nodes)
         {
             s.Checked = false;
         }
         
     }
-    private void button1_MouseEnter(object sender, EventArgs e)
+    private void resetButton_MouseEnter(object sender, EventArgs e)
     {
-        button1.BackColor = Color.FromArgb(67, 130, 197);
-        button1.ForeColor = Color.White;
+        resetButton.BackColor = Color.FromArgb(67, 130, 197);
+        resetButton.ForeColor = Color.White;
     }
-    private void button1_MouseLeave(object sender, EventArgs e)
+    private void resetButton_MouseLeave(object sender, EventArgs e)
     {
-        button1.BackColor = Color.White;
-        button1.ForeColor = Color.FromArgb(67, 130, 197);
+        resetButton.BackColor = Color.White;
+        resetButton.ForeColor = Color.FromArgb(67, 130, 197);
     }
     /// <summary>
     /// Setting a child's Checked inside this handler raises AfterCheck again for that child. This
@@ -592,15 +592,15 @@ public sealed class PstSearchForm : Form
     }
     private void radCreationTimeOlder_CheckedChanged(object sender, EventArgs e)
     {
-        dateTimePicker4.Enabled = radCreationTimeOlder.Checked;
+        creationTimeOlderPicker.Enabled = radCreationTimeOlder.Checked;
     }
     private void radCreationTimeNewer_CheckedChanged(object sender, EventArgs e)
     {
-        dateTimePicker3.Enabled = radCreationTimeNewer.Checked;
+        creationTimeNewerPicker.Enabled = radCreationTimeNewer.Checked;
     }
     private void radCreationDateMatch_CheckedChanged(object sender, EventArgs e)
     {
-        dateTimePicker2.Enabled = radCreationDateMatch.Checked;
+        creationDatePicker.Enabled = radCreationDateMatch.Checked;
     }
     /// <summary>
     /// Bound to the MSG menu item. It saves the MapiMessage itself. Like every export handler, it
@@ -716,41 +716,41 @@ public sealed class PstSearchForm : Form
         }
         }
     }
-    private void button5_MouseEnter(object sender, EventArgs e)
+    private void cancelButton_MouseEnter(object sender, EventArgs e)
     {
-        button5.BackColor = Color.FromArgb(67, 130, 197);
-        button5.ForeColor = Color.White;
+        cancelButton.BackColor = Color.FromArgb(67, 130, 197);
+        cancelButton.ForeColor = Color.White;
     }
-    private void button5_MouseLeave(object sender, EventArgs e)
+    private void cancelButton_MouseLeave(object sender, EventArgs e)
     {
-        button5.BackColor = Color.White;
-        button5.ForeColor = Color.FromArgb(67, 130, 197);
+        cancelButton.BackColor = Color.White;
+        cancelButton.ForeColor = Color.FromArgb(67, 130, 197);
     }
-    private void button5_Click(object sender, EventArgs e)
+    private void cancelButton_Click(object sender, EventArgs e)
     {
         this.DialogResult = DialogResult.Cancel;
     }
-    private void button4_MouseEnter(object sender, EventArgs e)
+    private void exportButton_MouseEnter(object sender, EventArgs e)
     {
-        button4.BackColor = Color.FromArgb(67, 130, 197);
-        button4.ForeColor = Color.White;
+        exportButton.BackColor = Color.FromArgb(67, 130, 197);
+        exportButton.ForeColor = Color.White;
     }
 
-    private void button4_MouseLeave(object sender, EventArgs e)
+    private void exportButton_MouseLeave(object sender, EventArgs e)
     {
-        button4.BackColor = Color.White;
-        button4.ForeColor = Color.FromArgb(67, 130, 197);
+        exportButton.BackColor = Color.White;
+        exportButton.ForeColor = Color.FromArgb(67, 130, 197);
     }
 
     /// <summary>
     /// Saves the ticked rows. Each checked index is mapped back into SelectedItems, so the list
     /// must not have been cleared or reordered since the search filled it.
     /// </summary>
-    private void button4_Click(object sender, EventArgs e)
+    private void exportButton_Click(object sender, EventArgs e)
     {
         // The button is disabled until the dialog closes, and re-enabled even if an exception was
         // swallowed.
-        button4.Enabled = false;
+        exportButton.Enabled = false;
         try
         {
             if (listView1.CheckedItems.Count <= 0)
@@ -778,7 +778,7 @@ public sealed class PstSearchForm : Form
         {
 
         }
-        button4.Enabled = true;
+        exportButton.Enabled = true;
     }
     /// <summary>
     /// Ticks or unticks every row to match the header checkbox.
@@ -839,7 +839,7 @@ public sealed class PstSearchForm : Form
         this.imageList2 = new System.Windows.Forms.ImageList(this.components);
         this.chShow = new System.Windows.Forms.CheckBox();
         this.pictnum = new System.Windows.Forms.PictureBox();
-        this.button5 = new System.Windows.Forms.Button();
+        this.cancelButton = new System.Windows.Forms.Button();
         this.groupBox2 = new System.Windows.Forms.GroupBox();
         this.radSubjectMatch = new System.Windows.Forms.RadioButton();
         this.texTo = new System.Windows.Forms.TextBox();
@@ -847,17 +847,17 @@ public sealed class PstSearchForm : Form
         this.texSubejct = new System.Windows.Forms.TextBox();
         this.radCreationTimeOlder = new System.Windows.Forms.RadioButton();
         this.radCreationDateMatch = new System.Windows.Forms.RadioButton();
-        this.dateTimePicker2 = new System.Windows.Forms.DateTimePicker();
-        this.button3 = new System.Windows.Forms.Button();
+        this.creationDatePicker = new System.Windows.Forms.DateTimePicker();
+        this.searchButton = new System.Windows.Forms.Button();
         this.radRecivierName = new System.Windows.Forms.RadioButton();
         this.radCreationTimeNewer = new System.Windows.Forms.RadioButton();
-        this.dateTimePicker3 = new System.Windows.Forms.DateTimePicker();
-        this.button2 = new System.Windows.Forms.Button();
+        this.creationTimeNewerPicker = new System.Windows.Forms.DateTimePicker();
+        this.stopButton = new System.Windows.Forms.Button();
         this.radSenderMatch = new System.Windows.Forms.RadioButton();
-        this.button1 = new System.Windows.Forms.Button();
-        this.dateTimePicker4 = new System.Windows.Forms.DateTimePicker();
+        this.resetButton = new System.Windows.Forms.Button();
+        this.creationTimeOlderPicker = new System.Windows.Forms.DateTimePicker();
         this.radHasAttachment = new System.Windows.Forms.RadioButton();
-        this.button4 = new System.Windows.Forms.Button();
+        this.exportButton = new System.Windows.Forms.Button();
         this.listView1 = new System.Windows.Forms.ListView();
         this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
         this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
@@ -897,9 +897,9 @@ public sealed class PstSearchForm : Form
         this.splitContainer1.Panel2.BackColor = System.Drawing.Color.White;
         this.splitContainer1.Panel2.Controls.Add(this.chShow);
         this.splitContainer1.Panel2.Controls.Add(this.pictnum);
-        this.splitContainer1.Panel2.Controls.Add(this.button5);
+        this.splitContainer1.Panel2.Controls.Add(this.cancelButton);
         this.splitContainer1.Panel2.Controls.Add(this.groupBox2);
-        this.splitContainer1.Panel2.Controls.Add(this.button4);
+        this.splitContainer1.Panel2.Controls.Add(this.exportButton);
         this.splitContainer1.Panel2.Controls.Add(this.listView1);
         this.splitContainer1.Size = new System.Drawing.Size(787, 552);
         this.splitContainer1.SplitterDistance = 243;
@@ -952,19 +952,19 @@ public sealed class PstSearchForm : Form
         this.pictnum.Visible = false;
         this.pictnum.Click += new System.EventHandler(this.pictnum_Click);
         // 
-        // button5
+        // cancelButton
         // 
-        this.button5.BackColor = System.Drawing.Color.White;
-        this.button5.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.button5.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.button5.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
-        this.button5.Location = new System.Drawing.Point(257, 510);
-        this.button5.Name = StringLookup.afw(-606347914);
-        this.button5.Size = new System.Drawing.Size(105, 31);
-        this.button5.TabIndex = 32;
-        this.button5.Text = StringLookup.afw(-606339800);
-        this.button5.UseVisualStyleBackColor = false;
-        this.button5.Click += new System.EventHandler(this.button5_Click);
+        this.cancelButton.BackColor = System.Drawing.Color.White;
+        this.cancelButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.cancelButton.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.cancelButton.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+        this.cancelButton.Location = new System.Drawing.Point(257, 510);
+        this.cancelButton.Name = StringLookup.afw(-606347914);
+        this.cancelButton.Size = new System.Drawing.Size(105, 31);
+        this.cancelButton.TabIndex = 32;
+        this.cancelButton.Text = StringLookup.afw(-606339800);
+        this.cancelButton.UseVisualStyleBackColor = false;
+        this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
         // 
         // groupBox2
         // 
@@ -974,15 +974,15 @@ public sealed class PstSearchForm : Form
         this.groupBox2.Controls.Add(this.texSubejct);
         this.groupBox2.Controls.Add(this.radCreationTimeOlder);
         this.groupBox2.Controls.Add(this.radCreationDateMatch);
-        this.groupBox2.Controls.Add(this.dateTimePicker2);
-        this.groupBox2.Controls.Add(this.button3);
+        this.groupBox2.Controls.Add(this.creationDatePicker);
+        this.groupBox2.Controls.Add(this.searchButton);
         this.groupBox2.Controls.Add(this.radRecivierName);
         this.groupBox2.Controls.Add(this.radCreationTimeNewer);
-        this.groupBox2.Controls.Add(this.dateTimePicker3);
-        this.groupBox2.Controls.Add(this.button2);
+        this.groupBox2.Controls.Add(this.creationTimeNewerPicker);
+        this.groupBox2.Controls.Add(this.stopButton);
         this.groupBox2.Controls.Add(this.radSenderMatch);
-        this.groupBox2.Controls.Add(this.button1);
-        this.groupBox2.Controls.Add(this.dateTimePicker4);
+        this.groupBox2.Controls.Add(this.resetButton);
+        this.groupBox2.Controls.Add(this.creationTimeOlderPicker);
         this.groupBox2.Controls.Add(this.radHasAttachment);
         this.groupBox2.Location = new System.Drawing.Point(8, 11);
         this.groupBox2.Name = StringLookup.afw(-606353448);
@@ -1054,28 +1054,28 @@ public sealed class PstSearchForm : Form
         this.radCreationDateMatch.UseVisualStyleBackColor = true;
         this.radCreationDateMatch.CheckedChanged += new System.EventHandler(this.radCreationDateMatch_CheckedChanged);
         // 
-        // dateTimePicker2
+        // creationDatePicker
         // 
-        this.dateTimePicker2.Enabled = false;
-        this.dateTimePicker2.Location = new System.Drawing.Point(139, 200);
-        this.dateTimePicker2.Name = StringLookup.afw(-606357321);
-        this.dateTimePicker2.Size = new System.Drawing.Size(246, 20);
-        this.dateTimePicker2.TabIndex = 14;
-        this.dateTimePicker2.ValueChanged += new System.EventHandler(this.dateTimePicker2_ValueChanged);
+        this.creationDatePicker.Enabled = false;
+        this.creationDatePicker.Location = new System.Drawing.Point(139, 200);
+        this.creationDatePicker.Name = StringLookup.afw(-606357321);
+        this.creationDatePicker.Size = new System.Drawing.Size(246, 20);
+        this.creationDatePicker.TabIndex = 14;
+        this.creationDatePicker.ValueChanged += new System.EventHandler(this.creationDatePicker_ValueChanged);
         // 
-        // button3
+        // searchButton
         // 
-        this.button3.BackColor = System.Drawing.Color.White;
-        this.button3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.button3.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.button3.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
-        this.button3.Location = new System.Drawing.Point(408, 21);
-        this.button3.Name = StringLookup.afw(-606357370);
-        this.button3.Size = new System.Drawing.Size(105, 31);
-        this.button3.TabIndex = 12;
-        this.button3.Text = StringLookup.afw(-606343651);
-        this.button3.UseVisualStyleBackColor = false;
-        this.button3.Click += new System.EventHandler(this.Search);
+        this.searchButton.BackColor = System.Drawing.Color.White;
+        this.searchButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.searchButton.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.searchButton.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+        this.searchButton.Location = new System.Drawing.Point(408, 21);
+        this.searchButton.Name = StringLookup.afw(-606357370);
+        this.searchButton.Size = new System.Drawing.Size(105, 31);
+        this.searchButton.TabIndex = 12;
+        this.searchButton.Text = StringLookup.afw(-606343651);
+        this.searchButton.UseVisualStyleBackColor = false;
+        this.searchButton.Click += new System.EventHandler(this.Search);
         // 
         // radRecivierName
         // 
@@ -1101,29 +1101,29 @@ public sealed class PstSearchForm : Form
         this.radCreationTimeNewer.UseVisualStyleBackColor = true;
         this.radCreationTimeNewer.CheckedChanged += new System.EventHandler(this.radCreationTimeNewer_CheckedChanged);
         // 
-        // dateTimePicker3
+        // creationTimeNewerPicker
         // 
-        this.dateTimePicker3.Enabled = false;
-        this.dateTimePicker3.Location = new System.Drawing.Point(138, 240);
-        this.dateTimePicker3.Name = StringLookup.afw(-606357290);
-        this.dateTimePicker3.Size = new System.Drawing.Size(247, 20);
-        this.dateTimePicker3.TabIndex = 14;
-        this.dateTimePicker3.ValueChanged += new System.EventHandler(this.dateTimePicker3_ValueChanged);
+        this.creationTimeNewerPicker.Enabled = false;
+        this.creationTimeNewerPicker.Location = new System.Drawing.Point(138, 240);
+        this.creationTimeNewerPicker.Name = StringLookup.afw(-606357290);
+        this.creationTimeNewerPicker.Size = new System.Drawing.Size(247, 20);
+        this.creationTimeNewerPicker.TabIndex = 14;
+        this.creationTimeNewerPicker.ValueChanged += new System.EventHandler(this.creationTimeNewerPicker_ValueChanged);
         // 
-        // button2
+        // stopButton
         // 
-        this.button2.BackColor = System.Drawing.Color.White;
-        this.button2.Enabled = false;
-        this.button2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.button2.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.button2.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
-        this.button2.Location = new System.Drawing.Point(408, 67);
-        this.button2.Name = StringLookup.afw(-606357462);
-        this.button2.Size = new System.Drawing.Size(105, 31);
-        this.button2.TabIndex = 12;
-        this.button2.Text = StringLookup.afw(-606357443);
-        this.button2.UseVisualStyleBackColor = false;
-        this.button2.Click += new System.EventHandler(this.stop);
+        this.stopButton.BackColor = System.Drawing.Color.White;
+        this.stopButton.Enabled = false;
+        this.stopButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.stopButton.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.stopButton.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+        this.stopButton.Location = new System.Drawing.Point(408, 67);
+        this.stopButton.Name = StringLookup.afw(-606357462);
+        this.stopButton.Size = new System.Drawing.Size(105, 31);
+        this.stopButton.TabIndex = 12;
+        this.stopButton.Text = StringLookup.afw(-606357443);
+        this.stopButton.UseVisualStyleBackColor = false;
+        this.stopButton.Click += new System.EventHandler(this.stop);
         // 
         // radSenderMatch
         // 
@@ -1136,28 +1136,28 @@ public sealed class PstSearchForm : Form
         this.radSenderMatch.UseVisualStyleBackColor = true;
         this.radSenderMatch.CheckedChanged += new System.EventHandler(this.radSenderMatch_CheckedChanged);
         // 
-        // button1
+        // resetButton
         // 
-        this.button1.BackColor = System.Drawing.Color.White;
-        this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.button1.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.button1.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
-        this.button1.Location = new System.Drawing.Point(408, 116);
-        this.button1.Name = StringLookup.afw(-606357476);
-        this.button1.Size = new System.Drawing.Size(105, 31);
-        this.button1.TabIndex = 12;
-        this.button1.Text = StringLookup.afw(-606357390);
-        this.button1.UseVisualStyleBackColor = false;
-        this.button1.Click += new System.EventHandler(this.reset);
+        this.resetButton.BackColor = System.Drawing.Color.White;
+        this.resetButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.resetButton.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.resetButton.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+        this.resetButton.Location = new System.Drawing.Point(408, 116);
+        this.resetButton.Name = StringLookup.afw(-606357476);
+        this.resetButton.Size = new System.Drawing.Size(105, 31);
+        this.resetButton.TabIndex = 12;
+        this.resetButton.Text = StringLookup.afw(-606357390);
+        this.resetButton.UseVisualStyleBackColor = false;
+        this.resetButton.Click += new System.EventHandler(this.reset);
         // 
-        // dateTimePicker4
+        // creationTimeOlderPicker
         // 
-        this.dateTimePicker4.Enabled = false;
-        this.dateTimePicker4.Location = new System.Drawing.Point(139, 161);
-        this.dateTimePicker4.Name = StringLookup.afw(-606357435);
-        this.dateTimePicker4.Size = new System.Drawing.Size(246, 20);
-        this.dateTimePicker4.TabIndex = 14;
-        this.dateTimePicker4.ValueChanged += new System.EventHandler(this.dateTimePicker4_ValueChanged);
+        this.creationTimeOlderPicker.Enabled = false;
+        this.creationTimeOlderPicker.Location = new System.Drawing.Point(139, 161);
+        this.creationTimeOlderPicker.Name = StringLookup.afw(-606357435);
+        this.creationTimeOlderPicker.Size = new System.Drawing.Size(246, 20);
+        this.creationTimeOlderPicker.TabIndex = 14;
+        this.creationTimeOlderPicker.ValueChanged += new System.EventHandler(this.creationTimeOlderPicker_ValueChanged);
         // 
         // radHasAttachment
         // 
@@ -1170,20 +1170,20 @@ public sealed class PstSearchForm : Form
         this.radHasAttachment.UseVisualStyleBackColor = true;
         this.radHasAttachment.CheckedChanged += new System.EventHandler(this.radHasAttachment_CheckedChanged);
         // 
-        // button4
+        // exportButton
         // 
-        this.button4.BackColor = System.Drawing.Color.White;
-        this.button4.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.button4.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.button4.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
-        this.button4.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-        this.button4.Location = new System.Drawing.Point(416, 510);
-        this.button4.Name = StringLookup.afw(-606347773);
-        this.button4.Size = new System.Drawing.Size(105, 31);
-        this.button4.TabIndex = 33;
-        this.button4.Text = StringLookup.afw(-606343458);
-        this.button4.UseVisualStyleBackColor = false;
-        this.button4.Click += new System.EventHandler(this.button4_Click);
+        this.exportButton.BackColor = System.Drawing.Color.White;
+        this.exportButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.exportButton.Font = new System.Drawing.Font(StringLookup.afw(-606340826), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.exportButton.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+        this.exportButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+        this.exportButton.Location = new System.Drawing.Point(416, 510);
+        this.exportButton.Name = StringLookup.afw(-606347773);
+        this.exportButton.Size = new System.Drawing.Size(105, 31);
+        this.exportButton.TabIndex = 33;
+        this.exportButton.Text = StringLookup.afw(-606343458);
+        this.exportButton.UseVisualStyleBackColor = false;
+        this.exportButton.Click += new System.EventHandler(this.exportButton_Click);
         // 
         // listView1
         // 
@@ -1308,7 +1308,7 @@ public sealed class PstSearchForm : Form
         // 
         // PstSearchForm
         // 
-        this.AcceptButton = this.button3;
+        this.AcceptButton = this.searchButton;
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(787, 552);
@@ -1340,17 +1340,17 @@ public sealed class PstSearchForm : Form
 
     }
 
-    private void dateTimePicker2_ValueChanged(object sender, EventArgs e)
+    private void creationDatePicker_ValueChanged(object sender, EventArgs e)
     {
 
     }
 
-    private void dateTimePicker4_ValueChanged(object sender, EventArgs e)
+    private void creationTimeOlderPicker_ValueChanged(object sender, EventArgs e)
     {
 
     }
 
-    private void dateTimePicker3_ValueChanged(object sender, EventArgs e)
+    private void creationTimeNewerPicker_ValueChanged(object sender, EventArgs e)
     {
 
     }
@@ -1386,7 +1386,7 @@ public sealed class PstSearchForm : Form
     /// </summary>
     void DisableStopButton()
     {
-        button2.Enabled = false;
-        button3.Enabled = true;
+        stopButton.Enabled = false;
+        searchButton.Enabled = true;
     }
 }

@@ -163,13 +163,13 @@ public class ExportMessageTests
 	private static string[] RunSearch(PstSearchForm form, DialogAnswerer answerer)
 	{
 		int seen = answerer.Seen.Count;
-		Button search = TestSupport.Get<Button>(form, "button3");
-		TestSupport.Click(form, "button3");
+		Button search = TestSupport.Get<Button>(form, "searchButton");
+		TestSupport.Click(form, "searchButton");
 		// Search stays disabled while the worker runs, so a second click cannot start another.
 		Assert.False(search.Enabled);
 		// A message box disables the form while it is open, so Search reads enabled only once the
 		// run has ended and re-enabled it.
-		TestSupport.PumpUntil(() => answerer.Seen.Count > seen && !TestSupport.Get<Button>(form, "button2").Enabled && search.Enabled);
+		TestSupport.PumpUntil(() => answerer.Seen.Count > seen && !TestSupport.Get<Button>(form, "stopButton").Enabled && search.Enabled);
 		return TestSupport.Get<ListView>(form, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).OrderBy(s => s).ToArray();
 	}
 
@@ -177,9 +177,9 @@ public class ExportMessageTests
 	[InlineData("radRecivierName", "texTo", "dana", "Holiday")]
 	[InlineData("radSenderMatch", "texSender", "EVE", "Review")]
 	[InlineData("radSubjectMatch", "texSubejct", "budg", "Budget")]
-	[InlineData("radCreationTimeOlder", "dateTimePicker4", "2024-06-01", "Budget")]
-	[InlineData("radCreationTimeNewer", "dateTimePicker3", "2024-07-01", "Review")]
-	[InlineData("radCreationDateMatch", "dateTimePicker2", "2024-06-15", "Holiday")]
+	[InlineData("radCreationTimeOlder", "creationTimeOlderPicker", "2024-06-01", "Budget")]
+	[InlineData("radCreationTimeNewer", "creationTimeNewerPicker", "2024-07-01", "Review")]
+	[InlineData("radCreationDateMatch", "creationDatePicker", "2024-06-15", "Holiday")]
 	[InlineData("radHasAttachment", null, null, "Budget")]
 	[InlineData("radSubjectMatch", "texSubejct", "no such subject", null)]
 	public void SearchFindsTheMessagesMatchingEachCriterion(string radio, string input, string value, string expected)
@@ -238,7 +238,7 @@ public class ExportMessageTests
 
 			TestSupport.Get<CheckBox>(form, "chShow").Checked = true;
 			Assert.All(TestSupport.Get<ListView>(form, "listView1").Items.Cast<ListViewItem>(), row => Assert.True(row.Checked));
-			TestSupport.Click(form, "button4");
+			TestSupport.Click(form, "exportButton");
 			TestSupport.Get<ListView>(form, "listView1").Items[0].Selected = true;
 			foreach (string item in new[] { "toExtractMSGToolStripMenuItem", "toExtractEMLToolStripMenuItem", "toExtractRTFToolStripMenuItem", "toExtractHTMLToolStripMenuItem", "toExtractMHTMLToolStripMenuItem" })
 				TestSupport.Click(form, item);
@@ -257,22 +257,22 @@ public class ExportMessageTests
 			ListView list = TestSupport.Get<ListView>(form, "listView1");
 			TestSupport.Get<TextBox>(form, "texTo").Text = "bob";
 			// The worker waits for this thread to take its first update, so Stop comes before any row.
-			TestSupport.Click(form, "button3");
+			TestSupport.Click(form, "searchButton");
 			System.Threading.Thread.Sleep(300);
-			TestSupport.Click(form, "button2");
+			TestSupport.Click(form, "stopButton");
 			TestSupport.PumpUntil(() => !TestSupport.Get<System.Threading.Thread>(form, "t").IsAlive);
-			Assert.True(TestSupport.Get<Button>(form, "button3").Enabled);
+			Assert.True(TestSupport.Get<Button>(form, "searchButton").Enabled);
 			Assert.Equal(new[] { "MessageBoxForm: -606353846" }, answerer.Seen);
 			Assert.Empty(list.Items);
 
 			Assert.Equal(2, RunSearch(form, answerer).Length);
-			TestSupport.Click(form, "button1");
+			TestSupport.Click(form, "resetButton");
 			Assert.Equal(string.Empty, TestSupport.Get<TextBox>(form, "texTo").Text);
 			Assert.Empty(list.Items);
 			Assert.False(TestSupport.Get<TreeView>(form, "treeView1").Nodes[0].Nodes[0].Checked);
-			TestSupport.Click(form, "button3");
+			TestSupport.Click(form, "searchButton");
 			Assert.Equal("MessageBoxForm: -606353727", answerer.Seen.Last());
-			Assert.True(TestSupport.Get<Button>(form, "button3").Enabled);
+			Assert.True(TestSupport.Get<Button>(form, "searchButton").Enabled);
 			TestSupport.Get<TextBox>(form, "texTo").Text = "bob";
 			Assert.Empty(RunSearch(form, answerer));
 		}

@@ -20,7 +20,7 @@ public sealed class PstSearchForm : Form
     /// Set by the first AfterCheck event. Search refuses to run until at least one tree node has
     /// been checked or unchecked.
     /// </summary>
-    bool chang = false;
+    bool checkChanged = false;
     /// <summary>
     /// Display names of the ticked tree nodes. The search scans one folder per entry. A name is
     /// removed again when its node is unticked.
@@ -32,12 +32,12 @@ public sealed class PstSearchForm : Form
     /// to both lists together.
     /// </summary>
     List<MapiMessage> SelectedItems = new List<MapiMessage>();
-    private FolderInfo subfold;
+    private FolderInfo mainFolder;
     private String name;
     private FolderInfo folder;
-    private String tbnm;
+    private String mainFolderName;
     private PersonalStorage pst;
-    private Thread t;
+    private Thread searchThread;
     private SplitContainer splitContainer1;
     private TreeView treeView1;
     private ListView listView1;
@@ -73,7 +73,7 @@ public sealed class PstSearchForm : Form
     private GroupBox groupBox2;
     private Button cancelButton;
     private Button exportButton;
-    private PictureBox pictnum;
+    private PictureBox progressPictureBox;
     private ImageList imageList2;
     private CheckBox chShow;
     private System.ComponentModel.IContainer components = null;
@@ -81,20 +81,20 @@ public sealed class PstSearchForm : Form
     /// Shows a clone of the caller's first tree node, so checking nodes here never changes the
     /// caller's tree.
     /// </summary>
-    public PstSearchForm(TreeView k, FolderInfo _folder, String _name, PersonalStorage _pst)
+    public PstSearchForm(TreeView sourceTree, FolderInfo _folder, String _name, PersonalStorage _pst)
     {
         InitializeComponent();
         folder = _folder;
         name = _name;
         pst = _pst;
         treeView1.Nodes.Clear();
-        treeView1.Nodes.Add((TreeNode)k.Nodes[0].Clone());
+        treeView1.Nodes.Add((TreeNode)sourceTree.Nodes[0].Clone());
         treeView1.Nodes[0].ImageIndex = 0;
         treeView1.Nodes[0].SelectedImageIndex = 0;
         treeView1.Nodes[0].Expand();
         treeView1.Nodes[0].ExpandAll();
         // AfterCheck is already wired at this point, so ticking the root runs treeView1_check.
-        // That cascades the tick to every descendant, fills path with their names and sets chang.
+        // That cascades the tick to every descendant, fills path with their names and sets checkChanged.
         treeView1.Nodes[0].Checked=true;
 
     }
@@ -128,8 +128,8 @@ public sealed class PstSearchForm : Form
     void Search(object s,EventArgs e)
     {
         searchButton.Enabled = false;
-        t = new Thread(new ThreadStart( RunSearch));
-        if (chang == true)
+        searchThread = new Thread(new ThreadStart( RunSearch));
+        if (checkChanged == true)
         {
             stopButton.Enabled = true;
             // Refuses to search when every text box is empty and no date or attachment option is
@@ -142,7 +142,7 @@ public sealed class PstSearchForm : Form
             }
             else
             {
-                t.Start();
+                searchThread.Start();
               
             }
         }
@@ -166,9 +166,9 @@ public sealed class PstSearchForm : Form
             SelectedItems.Clear();
             // Each entry is resolved by display name starting from the root folder. If the same
             // name is ticked twice, that folder is scanned twice.
-            foreach (string k in path)
+            foreach (string folderName in path)
             {
-                GetTreeNodeResults(folder, k);
+                GetTreeNodeResults(folder, folderName);
             }
             this.Invoke(new MethodInvoker(EndSearchDisplay));
             // These message boxes are shown from the worker thread, not through Invoke.
@@ -231,23 +231,23 @@ public sealed class PstSearchForm : Form
         return lvi;
     }
     /// <summary>
-    /// Scans the folder whose display name equals tba, plus its direct subfolders that are not
+    /// Scans the folder whose display name equals folderName, plus its direct subfolders that are not
     /// ticked themselves. It does not go any deeper. Exactly one filter radio is checked at a
     /// time, so exactly one branch applies to each message.
     /// </summary>
-    void GetTreeNodeResults(FolderInfo fi, String tba)
+    void GetTreeNodeResults(FolderInfo fi, String folderName)
     {
         // FindMainFolder reads the target name from this field instead of taking a parameter, so
         // it must be set before the call.
-        tbnm = tba;
+        mainFolderName = folderName;
         FindMainFolder(fi);
         try
         {
 
 
-        if (subfold.ContentCount > 0 && subfold != null)
+        if (mainFolder.ContentCount > 0 && mainFolder != null)
         {
-            foreach (MapiMessage m in subfold.EnumerateMapiMessages())
+            foreach (MapiMessage m in mainFolder.EnumerateMapiMessages())
             {
                 if (radRecivierName.Checked == true && radSenderMatch.Checked == false && radSubjectMatch.Checked == false && radCreationDateMatch.Checked == false && radHasAttachment.Checked == false && radCreationTimeOlder.Checked == false && radCreationTimeNewer.Checked == false)
                 {
@@ -345,9 +345,9 @@ public sealed class PstSearchForm : Form
             // Subfolders are searched one level down only. Messages in grandchildren are not
             // reached from here, only when those folders are ticked themselves. A ticked subfolder
             // is left to its own entry in path, so its messages are listed once.
-            if (subfold.HasSubFolders == true)
+            if (mainFolder.HasSubFolders == true)
             {
-                foreach (FolderInfo fis in subfold.GetSubFolders())
+                foreach (FolderInfo fis in mainFolder.GetSubFolders())
                 {
                     if (path.Contains(fis.DisplayName))
                         continue;
@@ -443,7 +443,7 @@ public sealed class PstSearchForm : Form
         }
     }
     /// <summary>
-    /// Walks the tree depth-first and sets subfold to each folder whose display name equals tbnm.
+    /// Walks the tree depth-first and sets mainFolder to each folder whose display name equals mainFolderName.
     /// The loop does not stop at the first match, so the last match in walk order wins. It does not
     /// descend into a folder that matched.
     /// </summary>
@@ -457,9 +457,9 @@ public sealed class PstSearchForm : Form
         {
             foreach (var a in fi.GetSubFolders())
             {
-                if (a.DisplayName == tbnm)
+                if (a.DisplayName == mainFolderName)
                 {
-                    subfold = a;
+                    mainFolder = a;
                 }
                 else
                 {
@@ -493,10 +493,10 @@ public sealed class PstSearchForm : Form
     /// </summary>
     private void stop(object sender, EventArgs e)
     {
-        pictnum.Visible = false;
-        if (t != null)
+        progressPictureBox.Visible = false;
+        if (searchThread != null)
         {
-            t.Abort();
+            searchThread.Abort();
         }
         searchButton.Enabled = true;
         if (SelectedItems.Count > 0)
@@ -531,9 +531,9 @@ public sealed class PstSearchForm : Form
         creationTimeNewerPicker.ResetText();
         creationDatePicker.ResetText();
         listView1.Items.Clear();
-        if (t != null)
+        if (searchThread != null)
         {
-            t.Abort();
+            searchThread.Abort();
         }
         searchButton.Enabled = true;
         foreach (TreeNode s in treeView1.Nodes)
@@ -558,8 +558,8 @@ public sealed class PstSearchForm : Form
     /// </summary>
     private void treeView1_check(object sender, TreeViewEventArgs e)
     {
-        pictnum.Visible = false;
-        chang =true;
+        progressPictureBox.Visible = false;
+        checkChanged =true;
         // The node at the top of the visible tree is never added to path.
         if (e.Node!=treeView1.TopNode   )
         {
@@ -765,13 +765,13 @@ public sealed class PstSearchForm : Form
             }
             else
             {
-                List<MapiMessage> hj = new List<MapiMessage>();
+                List<MapiMessage> checkedMessages = new List<MapiMessage>();
                 foreach (int a in listView1.CheckedIndices)
                 {
-                    hj.Add(SelectedItems[a]);
+                    checkedMessages.Add(SelectedItems[a]);
                 }
-                var d = new ExportForm2(hj);
-                d.ShowDialog();
+                var exportForm = new ExportForm2(checkedMessages);
+                exportForm.ShowDialog();
             }
         }
         catch (Exception)
@@ -814,7 +814,7 @@ public sealed class PstSearchForm : Form
     {
 
     }
-    private void pictnum_Click(object sender, EventArgs e)
+    private void progressPictureBox_Click(object sender, EventArgs e)
     {
 
     }
@@ -838,7 +838,7 @@ public sealed class PstSearchForm : Form
         this.treeView1 = new System.Windows.Forms.TreeView();
         this.imageList2 = new System.Windows.Forms.ImageList(this.components);
         this.chShow = new System.Windows.Forms.CheckBox();
-        this.pictnum = new System.Windows.Forms.PictureBox();
+        this.progressPictureBox = new System.Windows.Forms.PictureBox();
         this.cancelButton = new System.Windows.Forms.Button();
         this.groupBox2 = new System.Windows.Forms.GroupBox();
         this.radSubjectMatch = new System.Windows.Forms.RadioButton();
@@ -876,7 +876,7 @@ public sealed class PstSearchForm : Form
         this.splitContainer1.Panel1.SuspendLayout();
         this.splitContainer1.Panel2.SuspendLayout();
         this.splitContainer1.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.pictnum)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.progressPictureBox)).BeginInit();
         this.groupBox2.SuspendLayout();
         this.contextMenuStrip1.SuspendLayout();
         this.SuspendLayout();
@@ -896,7 +896,7 @@ public sealed class PstSearchForm : Form
         // 
         this.splitContainer1.Panel2.BackColor = System.Drawing.Color.White;
         this.splitContainer1.Panel2.Controls.Add(this.chShow);
-        this.splitContainer1.Panel2.Controls.Add(this.pictnum);
+        this.splitContainer1.Panel2.Controls.Add(this.progressPictureBox);
         this.splitContainer1.Panel2.Controls.Add(this.cancelButton);
         this.splitContainer1.Panel2.Controls.Add(this.groupBox2);
         this.splitContainer1.Panel2.Controls.Add(this.exportButton);
@@ -941,16 +941,16 @@ public sealed class PstSearchForm : Form
         this.chShow.UseVisualStyleBackColor = true;
         this.chShow.CheckedChanged += new System.EventHandler(this.chShow_CheckedChanged);
         // 
-        // pictnum
+        // progressPictureBox
         // 
-        this.pictnum.Image = ((System.Drawing.Image)(resources.GetObject(StringLookup.afw(-606353753))));
-        this.pictnum.Location = new System.Drawing.Point(5, 500);
-        this.pictnum.Name = StringLookup.afw(-606353729);
-        this.pictnum.Size = new System.Drawing.Size(168, 49);
-        this.pictnum.TabIndex = 34;
-        this.pictnum.TabStop = false;
-        this.pictnum.Visible = false;
-        this.pictnum.Click += new System.EventHandler(this.pictnum_Click);
+        this.progressPictureBox.Image = ((System.Drawing.Image)(resources.GetObject(StringLookup.afw(-606353753))));
+        this.progressPictureBox.Location = new System.Drawing.Point(5, 500);
+        this.progressPictureBox.Name = StringLookup.afw(-606353729);
+        this.progressPictureBox.Size = new System.Drawing.Size(168, 49);
+        this.progressPictureBox.TabIndex = 34;
+        this.progressPictureBox.TabStop = false;
+        this.progressPictureBox.Visible = false;
+        this.progressPictureBox.Click += new System.EventHandler(this.progressPictureBox_Click);
         // 
         // cancelButton
         // 
@@ -1327,7 +1327,7 @@ public sealed class PstSearchForm : Form
         this.splitContainer1.Panel2.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
         this.splitContainer1.ResumeLayout(false);
-        ((System.ComponentModel.ISupportInitialize)(this.pictnum)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.progressPictureBox)).EndInit();
         this.groupBox2.ResumeLayout(false);
         this.groupBox2.PerformLayout();
         this.contextMenuStrip1.ResumeLayout(false);
@@ -1373,11 +1373,11 @@ public sealed class PstSearchForm : Form
     void BeginSearchDisplay()
     {
         listView1.Items.Clear();
-        pictnum.Visible = true;
+        progressPictureBox.Visible = true;
     }
     void EndSearchDisplay()
     {
-        pictnum.Visible = false;
+        progressPictureBox.Visible = false;
      
     }
     /// <summary>

@@ -260,7 +260,7 @@ public class ExportMessageTests
 			TestSupport.Click(form, "searchButton");
 			System.Threading.Thread.Sleep(300);
 			TestSupport.Click(form, "stopButton");
-			TestSupport.PumpUntil(() => !TestSupport.Get<System.Threading.Thread>(form, "t").IsAlive);
+			TestSupport.PumpUntil(() => !TestSupport.Get<System.Threading.Thread>(form, "searchThread").IsAlive);
 			Assert.True(TestSupport.Get<Button>(form, "searchButton").Enabled);
 			Assert.Equal(new[] { "MessageBoxForm: -606353846" }, answerer.Seen);
 			Assert.Empty(list.Items);

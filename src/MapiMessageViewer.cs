@@ -113,7 +113,7 @@ public sealed class MapiMessageViewer : Form
 			this.workAddressLabel.Text = StringLookup.afw(-606353302) + contact.PhysicalAddresses.WorkAddress.Address;
 			this.otherAddressLabel.Text = StringLookup.afw(-606353340) + contact.PhysicalAddresses.OtherAddress.Address;
 			this.emailTextBox.Text = contact.ElectronicAddresses.DefaultEmailAddress.EmailAddress;
-			this.tabControl.SelectedTab = this.tabControl.TabPages[2];
+			this.tabControl.SelectedTab = this.contactTabPage;
 			this.attachmentsLinkLabel.Visible = false;
 			this.detailsLabel.Visible = false;
 		}
@@ -128,7 +128,7 @@ public sealed class MapiMessageViewer : Form
 				this.calendarLocationLabel.Text = StringLookup.afw(-606353315) + calendar.Location;
 				this.calendarStartLabel.Text = StringLookup.afw(-606352977) + calendar.StartDate.ToLongDateString() + StringLookup.afw(-606343050) + calendar.StartDate.ToLongTimeString();
 				this.calendarEndLabel.Text = StringLookup.afw(-606353021) + calendar.EndDate.ToLongDateString() + StringLookup.afw(-606343050) + calendar.EndDate.ToLongTimeString();
-				this.tabControl.SelectedTab = this.tabControl.TabPages[1];
+				this.tabControl.SelectedTab = this.calendarTabPage;
 			}
 			else
 			{
@@ -139,7 +139,7 @@ public sealed class MapiMessageViewer : Form
 					this.dateLabel.Text = note.CreationDate.ToLongDateString() + StringLookup.afw(-606343050) + note.CreationDate.ToLongTimeString();
 					this.subjectLabel.Text = StringLookup.afw(-606341723) + note.Subject;
 					this.noteBrowser.DocumentText = MessageHtml.Sanitize(note.BodyHtml);
-					this.tabControl.SelectedTab = this.tabControl.TabPages[4];
+					this.tabControl.SelectedTab = this.noteTabPage;
 				}
 				else
 				{
@@ -154,7 +154,7 @@ public sealed class MapiMessageViewer : Form
 						this.taskDueLabel.Text = StringLookup.afw(-606352910) + task.DueDate.ToLongDateString() + StringLookup.afw(-606343050) + task.DueDate.ToLongTimeString();
 						this.taskSensitivityLabel.Text = StringLookup.afw(-606352956) + task.Sensitivity.ToString();
 						this.taskPercentLabel.Text = StringLookup.afw(-606352938) + task.PercentComplete + StringLookup.afw(-606353100);
-						this.tabControl.SelectedTab = this.tabControl.TabPages[3];
+						this.tabControl.SelectedTab = this.taskTabPage;
 					}
 					else
 					{
@@ -168,7 +168,7 @@ public sealed class MapiMessageViewer : Form
 							this.journalStartLabel.Text = StringLookup.afw(-606353003) + journal.StartTime.ToLongDateString() + StringLookup.afw(-606343050) + journal.StartTime.ToLongTimeString();
 							this.journalEndLabel.Text = StringLookup.afw(-606353136) + journal.EndTime.ToLongDateString() + StringLookup.afw(-606343050) + journal.EndTime.ToLongTimeString();
 							this.journalDurationLabel.Text = StringLookup.afw(-606353121) + journal.Duration + StringLookup.afw(-606353039);
-							this.tabControl.SelectedTab = this.tabControl.TabPages[5];
+							this.tabControl.SelectedTab = this.journalTabPage;
 						}
 						else
 						{
@@ -186,7 +186,7 @@ public sealed class MapiMessageViewer : Form
 								this.attachments.Clear();
 								this.LoadAttachments(this.message);
 							}
-							this.tabControl.SelectedTab = this.tabControl.TabPages[0];
+							this.tabControl.SelectedTab = this.mailTabPage;
 						}
 					}
 				}
@@ -386,14 +386,14 @@ public sealed class MapiMessageViewer : Form
 
 	private void AttachmentsLabel_Click(object sender, EventArgs e)
 	{
-		bool isShowingAttachments = this.tabControl.SelectedTab == this.tabControl.TabPages[6];
+		bool isShowingAttachments = this.tabControl.SelectedTab == this.attachmentsTabPage;
 		if (isShowingAttachments)
 		{
-			this.tabControl.SelectedTab = this.tabControl.TabPages[0];
+			this.tabControl.SelectedTab = this.mailTabPage;
 		}
 		else
 		{
-			this.tabControl.SelectedTab = this.tabControl.TabPages[6];
+			this.tabControl.SelectedTab = this.attachmentsTabPage;
 		}
 	}
 

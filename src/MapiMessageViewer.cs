@@ -241,106 +241,91 @@ public sealed class MapiMessageViewer : Form
 					ListViewItem item = new ListViewItem();
 					string extension = Path.GetExtension(attachment.FileName);
 					item.Text = attachment.FileName;
-					bool isIcon0 = extension == StringLookup.afw(-606343075);
-					if (isIcon0)
+					if (extension == StringLookup.afw(-606343075))
 					{
 						item.ImageIndex = 0;
 					}
 					else
 					{
-						bool isIcon1 = extension == StringLookup.afw(-606342746);
-						if (isIcon1)
+						if (extension == StringLookup.afw(-606342746))
 						{
 							item.ImageIndex = 1;
 						}
 						else
 						{
-							bool isIcon2 = extension == StringLookup.afw(-606342733);
-							if (isIcon2)
+							if (extension == StringLookup.afw(-606342733))
 							{
 								item.ImageIndex = 2;
 							}
 							else
 							{
-								bool isIcon3 = extension == StringLookup.afw(-606342724) || extension == StringLookup.afw(-606342776);
-								if (isIcon3)
+								if (extension == StringLookup.afw(-606342724) || extension == StringLookup.afw(-606342776))
 								{
 									item.ImageIndex = 3;
 								}
 								else
 								{
-									bool isIcon4 = extension == StringLookup.afw(-606342763) || extension == StringLookup.afw(-606342754) || extension == StringLookup.afw(-606342677) || extension == StringLookup.afw(-606342665) || extension == StringLookup.afw(-606342720) || extension == StringLookup.afw(-606342708) || extension == StringLookup.afw(-606342695) || extension == StringLookup.afw(-606342878);
-									if (isIcon4)
+									if (extension == StringLookup.afw(-606342763) || extension == StringLookup.afw(-606342754) || extension == StringLookup.afw(-606342677) || extension == StringLookup.afw(-606342665) || extension == StringLookup.afw(-606342720) || extension == StringLookup.afw(-606342708) || extension == StringLookup.afw(-606342695) || extension == StringLookup.afw(-606342878))
 									{
 										item.ImageIndex = 4;
 									}
 									else
 									{
-										bool isIcon5 = extension == StringLookup.afw(-606342865) || extension == StringLookup.afw(-606342856) || extension == StringLookup.afw(-606342907) || extension == StringLookup.afw(-606342898);
-										if (isIcon5)
+										if (extension == StringLookup.afw(-606342865) || extension == StringLookup.afw(-606342856) || extension == StringLookup.afw(-606342907) || extension == StringLookup.afw(-606342898))
 										{
 											item.ImageIndex = 5;
 										}
 										else
 										{
-											bool isIcon6 = extension == StringLookup.afw(-606342885) || extension == StringLookup.afw(-606342809) || extension == StringLookup.afw(-606342800) || extension == StringLookup.afw(-606342787) || extension == StringLookup.afw(-606342842) || extension == StringLookup.afw(-606342829) || extension == StringLookup.afw(-606342885);
-											if (isIcon6)
+											if (extension == StringLookup.afw(-606342885) || extension == StringLookup.afw(-606342809) || extension == StringLookup.afw(-606342800) || extension == StringLookup.afw(-606342787) || extension == StringLookup.afw(-606342842) || extension == StringLookup.afw(-606342829) || extension == StringLookup.afw(-606342885))
 											{
 												item.ImageIndex = 6;
 											}
 											else
 											{
-												bool isIcon7 = extension == StringLookup.afw(-606342819) || extension == StringLookup.afw(-606342490);
-												if (isIcon7)
+												if (extension == StringLookup.afw(-606342819) || extension == StringLookup.afw(-606342490))
 												{
 													item.ImageIndex = 7;
 												}
 												else
 												{
-													bool isIcon8 = extension == StringLookup.afw(-606342478) || extension == StringLookup.afw(-606342465);
-													if (isIcon8)
+													if (extension == StringLookup.afw(-606342478) || extension == StringLookup.afw(-606342465))
 													{
 														item.ImageIndex = 8;
 													}
 													else
 													{
-														bool isIcon9 = extension == StringLookup.afw(-606342517) || extension == StringLookup.afw(-606342508) || extension == StringLookup.afw(-606342432) || extension == StringLookup.afw(-606342419);
-														if (isIcon9)
+														if (extension == StringLookup.afw(-606342517) || extension == StringLookup.afw(-606342508) || extension == StringLookup.afw(-606342432) || extension == StringLookup.afw(-606342419))
 														{
 															item.ImageIndex = 9;
 														}
 														else
 														{
-															bool isIcon10 = extension.StartsWith(StringLookup.afw(-606342409));
-															if (isIcon10)
+															if (extension.StartsWith(StringLookup.afw(-606342409)))
 															{
 																item.ImageIndex = 10;
 															}
 															else
 															{
-																bool isIcon11 = extension == StringLookup.afw(-606342464) || extension == StringLookup.afw(-606342451) || extension == StringLookup.afw(-606342442) || extension == StringLookup.afw(-606342621);
-																if (isIcon11)
+																if (extension == StringLookup.afw(-606342464) || extension == StringLookup.afw(-606342451) || extension == StringLookup.afw(-606342442) || extension == StringLookup.afw(-606342621))
 																{
 																	item.ImageIndex = 11;
 																}
 																else
 																{
-																	bool isIcon12 = extension == StringLookup.afw(-606342612);
-																	if (isIcon12)
+																	if (extension == StringLookup.afw(-606342612))
 																	{
 																		item.ImageIndex = 12;
 																	}
 																	else
 																	{
-																		bool isIcon13 = extension == StringLookup.afw(-606342599) || extension == StringLookup.afw(-606342654) || extension == StringLookup.afw(-606342644);
-																		if (isIcon13)
+																		if (extension == StringLookup.afw(-606342599) || extension == StringLookup.afw(-606342654) || extension == StringLookup.afw(-606342644))
 																		{
 																			item.ImageIndex = 13;
 																		}
 																		else
 																		{
-																			bool isIcon14 = extension == StringLookup.afw(-606342631);
-																			if (isIcon14)
+																			if (extension == StringLookup.afw(-606342631))
 																			{
 																				item.ImageIndex = 14;
 																			}

@@ -9,9 +9,9 @@ using TreeksLicensingLibrary2.EasyIntegration;
 
 public sealed partial class ExportForm2 : Form
 {
-	private string firstArgument;
+	private string sourcePath;
 
-	private string secondArgument;
+	private string itemType;
 
 	private Button cancelButton;
 
@@ -45,12 +45,12 @@ public sealed partial class ExportForm2 : Form
 	/// The two extra arguments are only passed on to ExportDialog; the other constructors leave
 	/// them null.
 	/// </summary>
-	public ExportForm2(List<MapiMessage> messageList, string first, string second)
+	public ExportForm2(List<MapiMessage> messageList, string sourcePath, string itemType)
 	{
 		InitializeComponent();
 		messages = messageList;
-		firstArgument = first;
-		secondArgument = second;
+		this.sourcePath = sourcePath;
+		this.itemType = itemType;
 	}
 
 	/// <summary>
@@ -154,7 +154,7 @@ public sealed partial class ExportForm2 : Form
 		bool isFormat1 = formatComboBox.SelectedItem == StringLookup.afw(-606348854);
 		if (isFormat1)
 		{
-			ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, firstArgument, secondArgument, StringLookup.afw(-606348834));
+			ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606348834));
 			exportDialog.ShowDialog();
 		}
 		else
@@ -162,7 +162,7 @@ public sealed partial class ExportForm2 : Form
 			bool isFormat2 = formatComboBox.SelectedItem == StringLookup.afw(-606350365);
 			if (isFormat2)
 			{
-				ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, firstArgument, secondArgument, StringLookup.afw(-606350356));
+				ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606350356));
 				exportDialog.ShowDialog();
 			}
 			else
@@ -170,7 +170,7 @@ public sealed partial class ExportForm2 : Form
 				bool isFormat3 = formatComboBox.SelectedItem == StringLookup.afw(-606350343);
 				if (isFormat3)
 				{
-					ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, firstArgument, secondArgument, StringLookup.afw(-606348869));
+					ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606348869));
 					exportDialog.ShowDialog();
 				}
 				else
@@ -178,7 +178,7 @@ public sealed partial class ExportForm2 : Form
 					bool isFormat4 = formatComboBox.SelectedItem == StringLookup.afw(-606350397);
 					if (isFormat4)
 					{
-						ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, firstArgument, secondArgument, StringLookup.afw(-606348894));
+						ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606348894));
 						exportDialog.ShowDialog();
 					}
 					else
@@ -186,7 +186,7 @@ public sealed partial class ExportForm2 : Form
 						bool isFormat5 = formatComboBox.SelectedItem == StringLookup.afw(-606348677);
 						if (isFormat5)
 						{
-							ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, firstArgument, secondArgument, StringLookup.afw(-606348881));
+							ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606348881));
 							exportDialog.ShowDialog();
 						}
 						else
@@ -194,7 +194,7 @@ public sealed partial class ExportForm2 : Form
 							bool isFormat6 = formatComboBox.SelectedItem == StringLookup.afw(-606350388);
 							if (isFormat6)
 							{
-								ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, firstArgument, secondArgument, StringLookup.afw(-606348515));
+								ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606348515));
 								exportDialog.ShowDialog();
 							}
 							else
@@ -202,7 +202,7 @@ public sealed partial class ExportForm2 : Form
 								bool isFormat7 = formatComboBox.SelectedItem == StringLookup.afw(-606350378);
 								if (isFormat7)
 								{
-									ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, firstArgument, secondArgument, StringLookup.afw(-606348292));
+									ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606348292));
 									exportDialog.ShowDialog();
 								}
 								else
@@ -210,7 +210,7 @@ public sealed partial class ExportForm2 : Form
 									bool isFormat8 = formatComboBox.SelectedItem == StringLookup.afw(-606348598);
 									if (isFormat8)
 									{
-										ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, firstArgument, secondArgument, StringLookup.afw(-606349224));
+										ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606349224));
 										exportDialog.ShowDialog();
 									}
 									else

@@ -73,12 +73,12 @@ public sealed partial class ExportForm2 : Form
 
 	private void BrowsePictureBox_MouseEnter(object sender, EventArgs e)
 	{
-		browsePictureBox.Image = (Image)LicenseConfig.zx();
+		browsePictureBox.Image = LicenseConfig.zx();
 	}
 
 	private void BrowsePictureBox_MouseLeave(object sender, EventArgs e)
 	{
-		browsePictureBox.Image = (Image)LicenseConfig.zw();
+		browsePictureBox.Image = LicenseConfig.zw();
 	}
 
 	private void BrowsePictureBox_Click(object sender, EventArgs e)
@@ -151,64 +151,56 @@ public sealed partial class ExportForm2 : Form
 		string exportFolder = destinationTextBox.Text + StringLookup.afw(-606350451);
 		// Each format item maps to its own last argument for ExportDialog. Adding a format needs a
 		// new entry in the designer's item list and a branch here.
-		bool isFormat1 = formatComboBox.SelectedItem == StringLookup.afw(-606348854);
-		if (isFormat1)
+		if (formatComboBox.SelectedItem == StringLookup.afw(-606348854))
 		{
 			ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606348834));
 			exportDialog.ShowDialog();
 		}
 		else
 		{
-			bool isFormat2 = formatComboBox.SelectedItem == StringLookup.afw(-606350365);
-			if (isFormat2)
+			if (formatComboBox.SelectedItem == StringLookup.afw(-606350365))
 			{
 				ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606350356));
 				exportDialog.ShowDialog();
 			}
 			else
 			{
-				bool isFormat3 = formatComboBox.SelectedItem == StringLookup.afw(-606350343);
-				if (isFormat3)
+				if (formatComboBox.SelectedItem == StringLookup.afw(-606350343))
 				{
 					ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606348869));
 					exportDialog.ShowDialog();
 				}
 				else
 				{
-					bool isFormat4 = formatComboBox.SelectedItem == StringLookup.afw(-606350397);
-					if (isFormat4)
+					if (formatComboBox.SelectedItem == StringLookup.afw(-606350397))
 					{
 						ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606348894));
 						exportDialog.ShowDialog();
 					}
 					else
 					{
-						bool isFormat5 = formatComboBox.SelectedItem == StringLookup.afw(-606348677);
-						if (isFormat5)
+						if (formatComboBox.SelectedItem == StringLookup.afw(-606348677))
 						{
 							ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606348881));
 							exportDialog.ShowDialog();
 						}
 						else
 						{
-							bool isFormat6 = formatComboBox.SelectedItem == StringLookup.afw(-606350388);
-							if (isFormat6)
+							if (formatComboBox.SelectedItem == StringLookup.afw(-606350388))
 							{
 								ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606348515));
 								exportDialog.ShowDialog();
 							}
 							else
 							{
-								bool isFormat7 = formatComboBox.SelectedItem == StringLookup.afw(-606350378);
-								if (isFormat7)
+								if (formatComboBox.SelectedItem == StringLookup.afw(-606350378))
 								{
 									ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606348292));
 									exportDialog.ShowDialog();
 								}
 								else
 								{
-									bool isFormat8 = formatComboBox.SelectedItem == StringLookup.afw(-606348598);
-									if (isFormat8)
+									if (formatComboBox.SelectedItem == StringLookup.afw(-606348598))
 									{
 										ExportDialog exportDialog = new ExportDialog(messages, optionComboBox.Text, exportFolder, sourcePath, itemType, StringLookup.afw(-606349224));
 										exportDialog.ShowDialog();

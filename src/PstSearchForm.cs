@@ -1250,7 +1250,7 @@ public sealed class PstSearchForm : Form
         // 
         // toExtractMSGToolStripMenuItem
         // 
-        this.toExtractMSGToolStripMenuItem.Image = ((System.Drawing.Image)(LicenseConfig.aas()));
+        this.toExtractMSGToolStripMenuItem.Image = LicenseConfig.aas();
         this.toExtractMSGToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
         this.toExtractMSGToolStripMenuItem.Name = StringLookup.afw(-606346879);
         this.toExtractMSGToolStripMenuItem.Size = new System.Drawing.Size(177, 42);
@@ -1259,7 +1259,7 @@ public sealed class PstSearchForm : Form
         // 
         // toExtractEMLToolStripMenuItem
         // 
-        this.toExtractEMLToolStripMenuItem.Image = ((System.Drawing.Image)(LicenseConfig.zs()));
+        this.toExtractEMLToolStripMenuItem.Image = LicenseConfig.zs();
         this.toExtractEMLToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
         this.toExtractEMLToolStripMenuItem.Name = StringLookup.afw(-606346766);
         this.toExtractEMLToolStripMenuItem.Size = new System.Drawing.Size(177, 42);
@@ -1268,7 +1268,7 @@ public sealed class PstSearchForm : Form
         // 
         // toExtractRTFToolStripMenuItem
         // 
-        this.toExtractRTFToolStripMenuItem.Image = ((System.Drawing.Image)(LicenseConfig.abl()));
+        this.toExtractRTFToolStripMenuItem.Image = LicenseConfig.abl();
         this.toExtractRTFToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
         this.toExtractRTFToolStripMenuItem.Name = StringLookup.afw(-606346969);
         this.toExtractRTFToolStripMenuItem.Size = new System.Drawing.Size(177, 42);
@@ -1277,7 +1277,7 @@ public sealed class PstSearchForm : Form
         // 
         // toExtractHTMLToolStripMenuItem
         // 
-        this.toExtractHTMLToolStripMenuItem.Image = ((System.Drawing.Image)(LicenseConfig.aad()));
+        this.toExtractHTMLToolStripMenuItem.Image = LicenseConfig.aad();
         this.toExtractHTMLToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
         this.toExtractHTMLToolStripMenuItem.Name = StringLookup.afw(-606346984);
         this.toExtractHTMLToolStripMenuItem.Size = new System.Drawing.Size(177, 42);
@@ -1286,7 +1286,7 @@ public sealed class PstSearchForm : Form
         // 
         // toExtractMHTMLToolStripMenuItem
         // 
-        this.toExtractMHTMLToolStripMenuItem.Image = ((System.Drawing.Image)(LicenseConfig.aap()));
+        this.toExtractMHTMLToolStripMenuItem.Image = LicenseConfig.aap();
         this.toExtractMHTMLToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
         this.toExtractMHTMLToolStripMenuItem.Name = StringLookup.afw(-606346929);
         this.toExtractMHTMLToolStripMenuItem.Size = new System.Drawing.Size(177, 42);

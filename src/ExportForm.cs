@@ -291,21 +291,21 @@ public sealed class ExportForm : Form
                             // 5 120 MB file at 1 024 MB per part gives 5 parts, so each part
                             // advances the bar by 100 / 5 = 20. A file smaller than half a part
                             // rounds to 0, and HandleStorageProcessed then treats it as 1.
-                            this.splitPartCount = Convert.ToInt32((decimal)this.sourceFileSize / (this.splitSize * new decimal(1024) * new decimal(1024)));
+                            this.splitPartCount = Convert.ToInt32(this.sourceFileSize / (this.splitSize * 1024 * 1024));
                             // Handlers are attached just before SplitInto, so its per-part events
                             // reach this form.
                             this.storage.StorageProcessed += new StorageProcessedEventHandler(this.HandleStorageProcessed);
                             this.storage.ItemMoved += new ItemMovedEventHandler(this.HandleItemMoved);
                             // The cast to long drops any fraction of a byte left after the decimal
                             // multiplication.
-                            this.storage.SplitInto((long)(this.splitSize * new decimal(1024) * new decimal(1024)), this.outputDirectory + StringLookup.afw(-606345366));
+                            this.storage.SplitInto((long)(this.splitSize * 1024 * 1024), this.outputDirectory + StringLookup.afw(-606345366));
                         }
                         else
                         {
-                            this.splitPartCount = Convert.ToInt32((decimal)this.sourceFileSize / (this.splitSize * new decimal(1024) * new decimal(1024) * new decimal(1024)));
+                            this.splitPartCount = Convert.ToInt32(this.sourceFileSize / (this.splitSize * 1024 * 1024 * 1024));
                             this.storage.StorageProcessed += new StorageProcessedEventHandler(this.HandleStorageProcessed);
                             this.storage.ItemMoved += new ItemMovedEventHandler(this.HandleItemMoved);
-                            this.storage.SplitInto((long)(this.splitSize * new decimal(1024) * new decimal(1024) * new decimal(1024)), this.outputDirectory + StringLookup.afw(-606345366));
+                            this.storage.SplitInto((long)(this.splitSize * 1024 * 1024 * 1024), this.outputDirectory + StringLookup.afw(-606345366));
                         }
                     }
                     catch (Exception ex) when (!(ex is ThreadAbortException))

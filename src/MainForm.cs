@@ -80,11 +80,11 @@ public sealed partial class MainForm : global::System.Windows.Forms.Form
 
 	private global::System.Windows.Forms.ContextMenuStrip messageContextMenu;
 
-	private global::System.Windows.Forms.ToolStripMenuItem messageMenuItem1;
+	private global::System.Windows.Forms.ToolStripMenuItem openMessageMenuItem;
 
-	private global::System.Windows.Forms.ToolStripMenuItem messageMenuItem2;
+	private global::System.Windows.Forms.ToolStripMenuItem exportMessageMenuItem;
 
-	private global::System.Windows.Forms.ToolStripMenuItem messageMenuItem3;
+	private global::System.Windows.Forms.ToolStripMenuItem exportCheckedMessagesMenuItem;
 
 	private global::System.Windows.Forms.ToolStripMenuItem messageMenuItem4;
 

@@ -196,7 +196,7 @@ public sealed class MainWindowTests : IDisposable
 		{
 			exported.Add(TestSupport.Get<List<MapiMessage>>(form, "messages"));
 			return false;
-		}, "messageMenuItem3", "messageMenuItem2");
+		}, "exportCheckedMessagesMenuItem", "exportMessageMenuItem");
 		Assert.Equal(new[] { "Report", "Notes" }, Subjects(exported[0]));
 		Assert.Equal(new[] { "Notes" }, Subjects(exported[1]));
 	}

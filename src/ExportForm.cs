@@ -178,8 +178,7 @@ public sealed class ExportForm : Form
     /// </summary>
     private void FindFolder(FolderInfo parentFolder)
     {
-        bool hasSubFolders = parentFolder.HasSubFolders;
-        if (hasSubFolders)
+        if (parentFolder.HasSubFolders)
         {
             foreach (FolderInfo folder in parentFolder.GetSubFolders())
             {
@@ -265,8 +264,7 @@ public sealed class ExportForm : Form
         bool isPst = this.exportFormat == StringLookup.afw(-606348834);
         if (isPst)
         {
-            bool split = this.splitEnabled;
-            if (split)
+            if (this.splitEnabled)
             {
                 bool demo = this.isDemo;
                 if (demo)
@@ -501,8 +499,7 @@ public sealed class ExportForm : Form
                 }
             }
         }
-        bool hasSubFolders = folder.HasSubFolders;
-        if (hasSubFolders)
+        if (folder.HasSubFolders)
         {
             foreach (FolderInfo subFolder in folder.GetSubFolders())
                 this.SaveContactFolder(subFolder, folderPath);
@@ -551,8 +548,7 @@ public sealed class ExportForm : Form
                 }
             }
         }
-        bool hasSubFolders = folder.HasSubFolders;
-        if (hasSubFolders)
+        if (folder.HasSubFolders)
         {
             foreach (FolderInfo subFolder in folder.GetSubFolders())
                 this.SaveCalendarFolder(subFolder, folderPath);
@@ -695,8 +691,7 @@ public sealed class ExportForm : Form
                 }
                 this.Invoke(new MethodInvoker(this.ResetItemContactProgress));
             }
-            bool hasSubFolders = folder.HasSubFolders;
-            if (hasSubFolders)
+            if (folder.HasSubFolders)
             {
                 foreach (FolderInfo subFolder in folder.GetSubFolders())
                     this.SaveFolderItems(subFolder, format, folderPath);
@@ -729,8 +724,7 @@ public sealed class ExportForm : Form
                     }
                     this.Invoke(new MethodInvoker(this.ResetItemCalendarProgress));
                 }
-                bool hasSubFolders = folder.HasSubFolders;
-                if (hasSubFolders)
+                if (folder.HasSubFolders)
                 {
                     foreach (FolderInfo subFolder in folder.GetSubFolders())
                         this.SaveFolderItems(subFolder, format, folderPath);
@@ -796,8 +790,7 @@ public sealed class ExportForm : Form
                     }
                     this.Invoke(new MethodInvoker(this.ResetItemMessageProgress));
                 }
-                bool hasSubFolders = folder.HasSubFolders;
-                if (hasSubFolders)
+                if (folder.HasSubFolders)
                 {
                     foreach (FolderInfo subFolder in folder.GetSubFolders())
                         this.SaveFolderItems(subFolder, format, folderPath);
@@ -929,8 +922,7 @@ public sealed class ExportForm : Form
                 ++count;
             }
             // Subfolders are copied only when the folder had items.
-            bool hasSubFolders = sourceFolder.HasSubFolders;
-            if (hasSubFolders)
+            if (sourceFolder.HasSubFolders)
             {
                 foreach (FolderInfo subFolder in sourceFolder.EnumerateFolders())
                     this.CopyFolder(targetStorage, subFolder, targetFolder);
@@ -948,8 +940,7 @@ public sealed class ExportForm : Form
         try
         {
             int count = 0;
-            bool isChecked = node.Checked;
-            if (isChecked)
+            if (node.Checked)
             {
                 this.currentFolderName = node.Name;
                 // The node Tag must hold the folder entry id. A null Tag throws, and the outer
@@ -1093,8 +1084,7 @@ public sealed class ExportForm : Form
     /// </summary>
     private void CopyCheckedNodeTree(PersonalStorage targetStorage, TreeNode node, FolderInfo parentFolder)
     {
-        bool isChecked = node.Checked;
-        if (isChecked)
+        if (node.Checked)
         {
             FolderInfo targetFolder = new FolderInfo();
             try
@@ -1152,8 +1142,7 @@ public sealed class ExportForm : Form
     {
         foreach (TreeNode node in parentNode.Nodes)
         {
-            bool isChecked = node.Checked;
-            if (isChecked)
+            if (node.Checked)
             {
                 this.currentFolderName = node.Name;
                 this.currentFolderEntryId = node.Tag.ToString();
@@ -1164,7 +1153,7 @@ public sealed class ExportForm : Form
                 this.SaveFolderMessages(this.foundFolder, StringLookup.afw(-606349234), targetDirectory);
             }
             bool hasChildNodes = node.Nodes.Count > 0;
-            if (hasChildNodes && !isChecked)
+            if (hasChildNodes && !node.Checked)
                 this.ExportCheckedNodesToMsg(node, targetDirectory);
         }
     }
@@ -1173,8 +1162,7 @@ public sealed class ExportForm : Form
     {
         foreach (TreeNode node in parentNode.Nodes)
         {
-            bool isChecked = node.Checked;
-            if (isChecked)
+            if (node.Checked)
             {
                 this.currentFolderName = node.Name;
                 this.currentFolderEntryId = node.Tag.ToString();
@@ -1185,7 +1173,7 @@ public sealed class ExportForm : Form
                 this.SaveFolderMessages(this.foundFolder, StringLookup.afw(-606349224), targetDirectory);
             }
             bool hasChildNodes = node.Nodes.Count > 0;
-            if (hasChildNodes && !isChecked)
+            if (hasChildNodes && !node.Checked)
                 this.ExportCheckedNodesToEml(node, targetDirectory);
         }
     }
@@ -1199,8 +1187,7 @@ public sealed class ExportForm : Form
         int count = 0;
         foreach (TreeNode node in parentNode.Nodes)
         {
-            bool isChecked = node.Checked;
-            if (isChecked)
+            if (node.Checked)
             {
                 this.currentFolderName = node.Name;
                 this.currentFolderEntryId = node.Tag.ToString();
@@ -1240,8 +1227,7 @@ public sealed class ExportForm : Form
     {
         foreach (TreeNode node in parentNode.Nodes)
         {
-            bool isChecked = node.Checked;
-            if (isChecked)
+            if (node.Checked)
             {
                 this.currentFolderName = node.Name;
                 this.currentFolderEntryId = node.Tag.ToString();
@@ -1252,7 +1238,7 @@ public sealed class ExportForm : Form
                 this.SaveFolderMessages(this.foundFolder, StringLookup.afw(-606348881), targetDirectory);
             }
             bool hasChildNodes = node.Nodes.Count > 0;
-            if (hasChildNodes && !isChecked)
+            if (hasChildNodes && !node.Checked)
                 this.ExportCheckedNodesToMhtml(node, targetDirectory);
         }
     }
@@ -1261,8 +1247,7 @@ public sealed class ExportForm : Form
     {
         foreach (TreeNode node in parentNode.Nodes)
         {
-            bool isChecked = node.Checked;
-            if (isChecked)
+            if (node.Checked)
             {
                 this.currentFolderName = node.Name;
                 this.currentFolderEntryId = node.Tag.ToString();
@@ -1273,7 +1258,7 @@ public sealed class ExportForm : Form
                 this.SaveFolderItems(this.foundFolder, StringLookup.afw(-606348691), targetDirectory);
             }
             bool hasChildNodes = node.Nodes.Count > 0;
-            if (hasChildNodes && !isChecked)
+            if (hasChildNodes && !node.Checked)
                 this.ExportCheckedNodeItems(node, targetDirectory);
         }
     }
